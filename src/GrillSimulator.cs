@@ -390,6 +390,7 @@ namespace FenreLor.GrillSimulator
                     {
                         // The entry is an item id, and the loop turns it into that item's position
                         // in the master list. For example, id 12 stored fourth becomes index 3.
+                        // An id with no matching item is skipped.
                         int pitem = Convert.ToInt32(item);
                         int gindex = 0;
                         foreach (Food i in theGame.GameSystem.GameItems.FoodItems)
@@ -401,6 +402,8 @@ namespace FenreLor.GrillSimulator
                             }
                             gindex++;
                         }
+                        if (gindex == theGame.GameSystem.GameItems.FoodItems.Count)
+                            continue;
                         Food fitem = theGame.GameSystem.GameItems.FoodItems[pitem];
                         if (fitem != null)
                         {
@@ -432,6 +435,8 @@ namespace FenreLor.GrillSimulator
                             }
                             gindex++;
                         }
+                        if (gindex == theGame.GameSystem.GameItems.ToolItems.Count)
+                            continue;
                         Tool fitem = theGame.GameSystem.GameItems.ToolItems[pitem];
                         if (fitem != null)
                         {
@@ -463,6 +468,8 @@ namespace FenreLor.GrillSimulator
                             }
                             gindex++;
                         }
+                        if (gindex == theGame.GameSystem.GameItems.ClothItems.Count)
+                            continue;
                         Cloth fitem = theGame.GameSystem.GameItems.ClothItems[pitem];
                         if (fitem != null)
                         {
@@ -494,6 +501,8 @@ namespace FenreLor.GrillSimulator
                             }
                             gindex++;
                         }
+                        if (gindex == theGame.GameSystem.GameItems.MiscItems.Count)
+                            continue;
                         Misc fitem = theGame.GameSystem.GameItems.MiscItems[pitem];
                         if (fitem != null)
                         {
