@@ -413,15 +413,15 @@ namespace FenreLor.GrillSimulator.Components
                         // w numbers only the lines actually shown, so they run 1, 2, 3 with no
                         // gaps. The larger 5% step after the third line separates customers.
                         int w = 1;
-                        if (index0 > 0)
+                        if (index0 >= 0)
                         {
                             m_Font.WriteText2((int)(0.12f * width), (int)((0.22f + ypos) * height), (w++) + " - " + pGameSystem.GameItems.FoodItems[index0].FriendlyName); ypos += 0.03f;
                         }
-                        if (index1 > 0)
+                        if (index1 >= 0)
                         {
                             m_Font.WriteText2((int)(0.12f * width), (int)((0.22f + ypos) * height), (w++) + " - " + pGameSystem.GameItems.FoodItems[index1].FriendlyName); ypos += 0.03f;
                         }
-                        if (index2 > 0)
+                        if (index2 >= 0)
                         {
                             m_Font.WriteText2((int)(0.12f * width), (int)((0.22f + ypos) * height), (w++) + " - " + pGameSystem.GameItems.FoodItems[index2].FriendlyName); ypos += 0.05f;
                         }

@@ -125,6 +125,8 @@ namespace FenreLor.GrillSimulator.Components
                 res.SubWhitesprit(setup.AddFlamable);
                 res.SubWater(setup.AddWater);
                 pGameSystem.Today.GrillHandler.Ignite();
+                // The next day's setup starts again at the coal row.
+                selectedRow = 0;
             }
             oldState = state;
             base.Update(gameTime);

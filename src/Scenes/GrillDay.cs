@@ -755,7 +755,7 @@ namespace FenreLor.GrillSimulator.Scenes
                                     {
                                         foreach (Customer check in activeCustomers)
                                         {
-                                            if (check.Id == servingCustomerID)
+                                            if (check.Id == servingCustomerID && !check.HasBought)
                                             {
                                                 foreach (int item in check.WantToBuy)
                                                 {
@@ -802,7 +802,7 @@ namespace FenreLor.GrillSimulator.Scenes
                                                             // again.
                                                             food.Deleted = true;
                                                             pGameSystem.Player.LatestActions.Enqueue("Sold " + food.FriendlyName + ". It was " + qualityLevel);
-                                                            customer.HasBought = true;
+                                                            check.HasBought = true;
 
                                                             soundBank.PlayCue("cashregister1");
                                                             break;

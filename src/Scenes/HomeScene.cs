@@ -374,7 +374,6 @@ namespace FenreLor.GrillSimulator.Scenes
                 m_Font.WriteText2((int)(0.21f * width), (int)(0.30f * height), "Yesterdays profit: " + today.YesterdaysProfit + " $");
                 m_Font.WriteText2((int)(0.21f * width), (int)(0.34f * height), "Match result: " + today.YesterdaysMatchResults);
                 m_Font.WriteText2((int)(0.21f * width), (int)(0.38f * height), "Mission status: " + today.LastMissionStatus);
-                m_Font.WriteAll(0.8f);
 
                 // Labels sit where Y, B, A and X sit on the pad (top, right, bottom, left), as in
                 // BusinessUI; the right shoulder's label above them.
@@ -383,7 +382,6 @@ namespace FenreLor.GrillSimulator.Scenes
                 m_Font.WriteText2((int)(0.74f * width), (int)(0.88f * height), "Start day");
                 m_Font.WriteText2((int)(0.64f * width), (int)(0.8f * height), "Research");
                 m_Font.WriteText2((int)(0.82f * width), (int)(0.64f * height), "Save (RB)");
-                m_Font.WriteAll(0.8f);
             }
             else
             {
@@ -428,11 +426,8 @@ namespace FenreLor.GrillSimulator.Scenes
                         m_Font.WriteText2((int)(0.12f * width), (int)(0.72f * height), "Researching: nothing");
                     }
                 }
-                m_Font.WriteAll(0.8f);
-
                 m_Font.WriteText2((int)(0.82f * width), (int)(0.8f * height), "Back");
                 m_Font.WriteText2((int)(0.74f * width), (int)(0.88f * height), actions[mode - 1]);
-                m_Font.WriteAll(0.8f);
             }
 
             m_Font.WriteText2((int)(0.73f * width), (int)(0.12f * height), "Home");
