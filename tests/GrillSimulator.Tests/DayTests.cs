@@ -17,11 +17,6 @@ namespace FenreLor.GrillSimulator.Tests
     public class DayTests
     {
         /// <summary>
-        /// A new game with the default name, home.
-        /// </summary>
-        const string NewGame = "wait 500\nA\nX\nwait 500\n";
-
-        /// <summary>
         /// From home: start the day, 83 coal, ignite, and wait until the grill holds about 165 C.
         /// </summary>
         static readonly string HotGrill = "A\nwait 500\n" + Times("Right", 83) + "B\nwait 240000\n";
@@ -44,7 +39,7 @@ namespace FenreLor.GrillSimulator.Tests
         [Fact]
         public void SetupIsBoundedByTheResourcesAndIgnitingTakesThemAndHeats()
         {
-            string screen = Pad.Play(NewGame + "A\nwait 500\n" + Times("Right", 83) + "Down\nLeft\nDown\n" + Times("Right", 30) +
+            string screen = Pad.Play(Pad.NewGame + "A\nwait 500\n" + Times("Right", 83) + "Down\nLeft\nDown\n" + Times("Right", 30) +
                 "B\nwait 3000\nwait 30000\nX\nwait 500\nA\nwait 500\n" + Times("Right", 20));
 
             string setup = screen.Substring(0, screen.IndexOf("End day"));
@@ -69,7 +64,7 @@ namespace FenreLor.GrillSimulator.Tests
         [Fact]
         public void GrillPanelAddsUpToCapacityFlipsAndTakesOff()
         {
-            string screen = Pad.Play(NewGame + "Y\n" + Times("A", 5) + "B\n" + HotGrill + "Y\n" + Times("A", 5) +
+            string screen = Pad.Play(Pad.NewGame + "Y\n" + Times("A", 5) + "B\n" + HotGrill + "Y\n" + Times("A", 5) +
                 "B\nB\nwait 2300\nA\nwait 3600\nY\nRB\nY\nB\nX\n");
 
             string[] adds = screen.Split("(sound fizzle2)");
@@ -93,7 +88,7 @@ namespace FenreLor.GrillSimulator.Tests
         [Fact]
         public void CustomersBuyOnlyReadyFoodAndTheSaleIsBooked()
         {
-            string screen = Pad.Play(NewGame + "Y\nA\nA\nB\n" + HotGrill + "Y\nA\nB\nB\nwait 3300\nA\nwait 3600\nY\n" +
+            string screen = Pad.Play(Pad.NewGame + "Y\nA\nA\nB\n" + HotGrill + "Y\nA\nB\nB\nwait 3300\nA\nwait 3600\nY\n" +
                 "B\nY\nA\nB\nB\nY\nwait 300000\nRB\nY\nB\nLB\nX\nwait 500\nB\n");
 
             Assert.Equal(1, Count(screen, "(sound cashregister1)"));
@@ -111,7 +106,7 @@ namespace FenreLor.GrillSimulator.Tests
         [Fact]
         public void BusinessPanelShowsStatsOrdersMapAndSkills()
         {
-            string screen = Pad.Play(NewGame + "A\nwait 500\nB\nwait 500\nRB\nY\nB\nB\nB\nA\nB\nX\nB\nLB\n");
+            string screen = Pad.Play(Pad.NewGame + "A\nwait 500\nB\nwait 500\nRB\nY\nB\nB\nB\nA\nB\nX\nB\nLB\n");
             string[] frames = screen.Split("== ");
             string hub = frames.First(f => f.Contains("Business Mode"));
             Assert.Contains("Stats\nOrders\nMap\nSkills", hub);
@@ -130,7 +125,7 @@ namespace FenreLor.GrillSimulator.Tests
         [Fact]
         public void TheClockEndsTheDayAndHomeShowsTheNextOne()
         {
-            string screen = Pad.Play(NewGame + "X\nA\nB\nY\nA\nB\nA\nwait 500\nB\nwait 1150000\nX\n");
+            string screen = Pad.Play(Pad.NewGame + "X\nA\nB\nY\nA\nB\nA\nwait 500\nB\nwait 1150000\nX\n");
 
             Assert.Contains("Researching: Sausage II - 1 days left", screen);
             string[] frames = screen.Split("== ");
@@ -145,7 +140,7 @@ namespace FenreLor.GrillSimulator.Tests
         [Fact]
         public void WaterLowersTheTemperatureWhileUnitsLast()
         {
-            string screen = Pad.Play(NewGame + "A\nwait 500\n" + Times("Right", 30) + "Down\nDown\nDown\nRight\nRight\nB\nwait 30000\nA\nA\nA\nA\n");
+            string screen = Pad.Play(Pad.NewGame + "A\nwait 500\n" + Times("Right", 30) + "Down\nDown\nDown\nRight\nRight\nB\nwait 30000\nA\nA\nA\nA\n");
             int[] t = Temperatures(screen).TakeLast(4).ToArray();
             Assert.True(t[1] <= t[0] - 4 && t[2] <= t[1] - 4 && t[3] >= t[2], string.Join(",", t));
         }
@@ -166,18 +161,12 @@ namespace FenreLor.GrillSimulator.Tests
 
         static string PlayGasGrill(string script)
         {
-            string storage = Path.Combine(Path.GetTempPath(), "grillsim-tests", Guid.NewGuid().ToString("N"));
             Classes.System system = new Classes.System();
             Classes.GrillSimSaveGame save = system.SaveGame;
             save.PlayerLevel = 6;
             save.Grill = system.GameItems.ToolItems.First(t => t.FriendlyName == "X-86( Gas )").Id;
             save.ToolInventory += "," + save.Grill;
-            Directory.CreateDirectory(Path.Combine(storage, "GrillSimulator360"));
-            using (FileStream stream = File.Create(Path.Combine(storage, "GrillSimulator360", "grillsim.dcc")))
-            {
-                new XmlSerializer(typeof(Classes.GrillSimSaveGame)).Serialize(stream, save);
-            }
-            return Pad.Play("wait 500\nDown\nDown\nA\nwait 500\n" + script, storage);
+            return Pad.Play(Pad.LoadGame + script, Pad.StorageWith(save));
         }
 
         /// <summary>
@@ -199,24 +188,6 @@ namespace FenreLor.GrillSimulator.Tests
                 Sample(Field<GrillDay>(typeof(TheGame), game, "grillDay"), game.GameSystem);
             }
 
-            public void Play(string script)
-            {
-                Environment.SetEnvironmentVariable("XNA_STORAGE_ROOT", Path.Combine(Path.GetTempPath(), "grillsim-tests", Guid.NewGuid().ToString("N")));
-                TextReader oldIn = Console.In;
-                TextWriter oldOut = Console.Out;
-                try
-                {
-                    Console.SetIn(new StringReader(script));
-                    Console.SetOut(TextWriter.Null);
-                    Run();
-                }
-                finally
-                {
-                    Console.SetIn(oldIn);
-                    Console.SetOut(oldOut);
-                    Dispose();
-                }
-            }
         }
 
         /// <summary>
@@ -242,7 +213,7 @@ namespace FenreLor.GrillSimulator.Tests
                 if (burst >= 0 && ++framesSinceBurst == 40)
                     fireAfter = fire.ParticleCount;
             };
-            game.Play(NewGame + "A\nwait 500\n" + Times("Right", 83) + "B\nwait 30000\n");
+            Pad.Play(Pad.NewGame + "A\nwait 500\n" + Times("Right", 83) + "B\nwait 30000\n", Pad.NewStorage(), game);
 
             Assert.Equal(1000, burst);
             Assert.InRange(fireAfter, 1, 200);
@@ -262,8 +233,50 @@ namespace FenreLor.GrillSimulator.Tests
                 system.Player.Capacity = 1;
                 maxQueue = Math.Max(maxQueue, SampledGame.Field<global::System.Collections.Generic.List<int>>(typeof(GrillDay), day, "activeCustomersQue").Count);
             };
-            game.Play(NewGame + "A\nwait 500\nB\nwait 400000\n");
+            Pad.Play(Pad.NewGame + "A\nwait 500\nB\nwait 400000\n", Pad.NewStorage(), game);
             Assert.Equal(1, maxQueue);
+        }
+
+        /// <summary>
+        /// A hot day with ten ready sausages: the orders screen lists the queued customers'
+        /// wishes, and only the customer being served buys, one sausage each.
+        /// </summary>
+        [Fact]
+        public void EachServedCustomerBuysOneReadyFoodAndTheOrdersShowTheWishes()
+        {
+            global::System.Collections.Generic.HashSet<int> queued = new global::System.Collections.Generic.HashSet<int>();
+            int strays = 0;
+            Classes.Inventory inventory = null;
+            SampledGame game = new SampledGame();
+            game.Sample = (day, system) =>
+            {
+                system.Today.Weather = 999;
+                system.Today.Temperature = 39;
+                if (inventory == null && system.Today.GrillHandler.FiredUp)
+                {
+                    inventory = system.Player.PlayerInventory;
+                    for (int i = 0; i < 10; i++)
+                    {
+                        Classes.Food sausage = new Classes.Food(system.GameItems.FoodItems[0]);
+                        sausage.TakenOffTheGrill = true;
+                        sausage.Quality = 100;
+                        inventory.Items.Add(sausage);
+                    }
+                }
+                foreach (Classes.Customer customer in SampledGame.Field<global::System.Collections.Generic.List<Classes.Customer>>(typeof(GrillDay), day, "activeCustomers"))
+                {
+                    if (customer.Queing)
+                        queued.Add(customer.Id);
+                    else if (customer.HasBought && !queued.Contains(customer.Id))
+                        strays++;
+                }
+            };
+            string screen = Pad.Play(Pad.NewGame + "A\nwait 500\nB\nwait 500\nRB\nB\n" + Times("wait 2000", 100), Pad.NewStorage(), game);
+
+            Assert.Contains("1 - Sausage I\n", screen);
+            Assert.Equal(0, strays);
+            int sold = inventory.Items.Count(item => item is Classes.Food && ((Classes.Food)item).Deleted);
+            Assert.InRange(sold, 1, queued.Count);
         }
     }
 }

@@ -11,32 +11,19 @@ namespace FenreLor.GrillSimulator.Tests
     public class HomeTests
     {
         /// <summary>
-        /// Go Camping, start with the default name: the home hub.
-        /// </summary>
-        const string NewGame = "wait 500\nA\nX\nwait 300\n";
-
-        /// <summary>
-        /// Load Game with a save of a level 5 player with 5000 $, written the way the game saves.
-        /// </summary>
-        const string LoadGame = "wait 500\nDown\nDown\nA\nwait 300\n";
-
-        /// <summary>
         /// A at home, B ignites, X ends the day.
         /// </summary>
         const string OneDay = "A\nwait 300\nB\nX\nwait 300\n";
 
+        /// <summary>
+        /// A save of a level 5 player with 5000 $, for Load Game.
+        /// </summary>
         static string RichPlayer()
         {
-            string storage = Path.Combine(Path.GetTempPath(), "grillsim-tests", Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(storage, "GrillSimulator360"));
             GrillSimSaveGame save = new Classes.System().SaveGame;
             save.PlayerLevel = 5;
             save.PlayerMoney = 5000;
-            using (FileStream file = File.Create(Path.Combine(storage, "GrillSimulator360", "grillsim.dcc")))
-            {
-                new XmlSerializer(typeof(GrillSimSaveGame)).Serialize(file, save);
-            }
-            return storage;
+            return Pad.StorageWith(save);
         }
 
         static string Downs(int n)
@@ -50,7 +37,7 @@ namespace FenreLor.GrillSimulator.Tests
             // Two sausages (2 $ each), then in Misc a coal pack and a whitesprit pack (1 $ each).
             // In the day one sausage goes on the grill, and X, held past the day's end, does not
             // act at home.
-            string screen = Pad.Play(NewGame + "Y\nA\nA\nLeft\nA\n" + Downs(4) + "A\nB\n" +
+            string screen = Pad.Play(Pad.NewGame + "Y\nA\nA\nLeft\nA\n" + Downs(4) + "A\nB\n" +
                 "A\nwait 300\nB\nY\nwait 300\nA\nwait 300\nB\nwait 300\nX for 300\nwait 300\n");
             Assert.Contains("Money: 94 $", screen);
             Assert.Contains("Coal: 0 (101)", screen);
@@ -74,7 +61,7 @@ namespace FenreLor.GrillSimulator.Tests
         {
             // Level 1 with 100 $: no level 4 water, no unresearched Sausage II, and the 1000 $
             // "Queue length + 1" (Misc row 8) buys nothing.
-            string screen = Pad.Play(NewGame + "Y\nLeft\n" + Downs(8) + "A\nRight\n");
+            string screen = Pad.Play(Pad.NewGame + "Y\nLeft\n" + Downs(8) + "A\nRight\n");
             Assert.DoesNotContain("Water 1L", screen);
             Assert.Contains("Queue length + 1 - 1000 $", screen);
             Assert.DoesNotContain("Sausage II", screen);
@@ -83,7 +70,7 @@ namespace FenreLor.GrillSimulator.Tests
 
             // Level 5 with 5000 $: water (Misc row 8) goes to the resources, "Queue length + 1"
             // (row 14) is paid for and is no item of the inventory.
-            screen = Pad.Play(LoadGame + "Y\nLeft\n" + Downs(8) + "A\n" + Downs(6) + "A\nB\nB\n" +
+            screen = Pad.Play(Pad.LoadGame + "Y\nLeft\n" + Downs(8) + "A\n" + Downs(6) + "A\nB\nB\n" +
                 "B\nA\nwait 300\n", RichPlayer());
             Assert.Contains("Money: 3995 $", screen);
             Assert.Contains("Water: 0 (101)", Pad.LastFrame(screen));
@@ -97,7 +84,7 @@ namespace FenreLor.GrillSimulator.Tests
             // Buy Bikini String II (Clothes row 5 at level 5), Caravan I and Car I (Misc rows 15
             // and 17), then equip each in the inventory and save.
             string storage = RichPlayer();
-            string screen = Pad.Play(LoadGame + "Y\nRight\nRight\n" + Downs(5) + "A\nRight\n" + Downs(15) + "A\nDown\nDown\nA\nB\n" +
+            string screen = Pad.Play(Pad.LoadGame + "Y\nRight\nRight\n" + Downs(5) + "A\nRight\n" + Downs(15) + "A\nDown\nDown\nA\nB\n" +
                 "B\nA\nDown\nA\nLeft\n" + Downs(4) + "A\nB\nRB\nwait 300\nB\n", storage);
             Assert.Contains("Caravan I: 1 (equipped)", screen);
             Assert.Contains("Car I: 1 (equipped)", screen);
@@ -117,7 +104,7 @@ namespace FenreLor.GrillSimulator.Tests
         {
             // Flint I (level 3, 2 days) is the third food to research; a second research (Down,
             // A) waits for it. The shop is looked at after each day.
-            string screen = Pad.Play(LoadGame + "X\nDown\nDown\nA\nDown\nA\nB\n" +
+            string screen = Pad.Play(Pad.LoadGame + "X\nDown\nDown\nA\nDown\nA\nB\n" +
                 OneDay + "Y\nwait 300\nB\nX\nwait 300\nB\n" +
                 OneDay + "Y\nwait 300\n", RichPlayer());
             Assert.Contains("Researching: Flint I - 2 days left", screen);

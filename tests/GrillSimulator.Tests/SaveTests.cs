@@ -10,13 +10,6 @@ namespace FenreLor.GrillSimulator.Tests
 {
     public class SaveTests
     {
-        private const string Load = "wait 500\nDown\nDown\nA\nwait 300\n";
-
-        private static string SaveFile(string storage)
-        {
-            return Path.Combine(storage, "GrillSimulator360", "grillsim.dcc");
-        }
-
         private static GrillSimSaveGame Read(string path)
         {
             using (FileStream stream = File.OpenRead(path))
@@ -50,8 +43,8 @@ namespace FenreLor.GrillSimulator.Tests
         /// </summary>
         private static GrillSimSaveGame NewSave()
         {
-            Pad.Play("wait 500\nA\nX\nwait 300\nRB\nwait 100\n");
-            return Read(SaveFile(Pad.Storage));
+            Pad.Play(Pad.NewGame + "RB\nwait 100\n");
+            return Read(Pad.SaveFile(Pad.Storage));
         }
 
         /// <summary>
@@ -62,11 +55,11 @@ namespace FenreLor.GrillSimulator.Tests
         private static void AssertLoadsAndSavesAs(GrillSimSaveGame loaded, GrillSimSaveGame expected)
         {
             string storage = Pad.Storage;
-            string path = SaveFile(storage);
+            string path = Pad.SaveFile(storage);
             string expectedPath = Path.Combine(storage, "expected.dcc");
             Write(expected, expectedPath, true);
             Write(loaded, path, false);
-            Pad.Play(Load + "RB\nwait 100\n", storage);
+            Pad.Play(Pad.LoadGame + "RB\nwait 100\n", storage);
             Assert.Equal(File.ReadAllText(expectedPath), File.ReadAllText(path));
         }
 
@@ -74,16 +67,16 @@ namespace FenreLor.GrillSimulator.Tests
         public void RbAtHomeSavesAndLoadGameGoesHomeWithTheSave()
         {
             // With no saved game, Load Game goes home with the new game.
-            string screen = Pad.Play(Load);
+            string screen = Pad.Play(Pad.LoadGame);
             Assert.Contains("Money: 100 $", Pad.LastFrame(screen));
 
             string storage = Pad.Storage;
-            Pad.Play("wait 500\nA\nX\nwait 300\nY\nA\nA\nB\nRB\nwait 100\n", storage);
-            GrillSimSaveGame save = Read(SaveFile(storage));
+            Pad.Play(Pad.NewGame + "Y\nA\nA\nB\nRB\nwait 100\n", storage);
+            GrillSimSaveGame save = Read(Pad.SaveFile(storage));
             Assert.Equal(96f, save.PlayerMoney);
             Assert.Equal("66,66", save.FoodInventory);
 
-            screen = Pad.Play(Load + "B\n", storage);
+            screen = Pad.Play(Pad.LoadGame + "B\n", storage);
             Assert.Contains("Money: 96 $", screen);
             Assert.Contains("Sausage I: 2", Pad.LastFrame(screen));
         }
@@ -144,7 +137,7 @@ namespace FenreLor.GrillSimulator.Tests
             save.ClothInventory = "0,60,5";
             save.MiscInventory = "90,5,91";
 
-            GrillSimSaveGame expected = Read(SaveFile(Pad.Storage));
+            GrillSimSaveGame expected = Read(Pad.SaveFile(Pad.Storage));
             expected.ClothResearch = clothResearch + ",53";
             expected.FoodResearch = "66,67";
             expected.FoodInventory = "66,66";
