@@ -113,30 +113,10 @@ namespace FenreLor.GrillSimulator.Classes
                 save.Waterspray = player.Equiptment.Waterspray;
                 save.Caravan = player.Equiptment.Caravan;
 
-                save.ClothResearch = "";
-                foreach (Cloth item in gameItems.ClothItems)
-                {
-                    if (item.Researched)
-                        save.ClothResearch = AddId(save.ClothResearch, item.Id);
-                }
-                save.FoodResearch = "";
-                foreach (Food item in gameItems.FoodItems)
-                {
-                    if (item.Researched)
-                        save.FoodResearch = AddId(save.FoodResearch, item.Id);
-                }
-                save.MiscResearch = "";
-                foreach (Misc item in gameItems.MiscItems)
-                {
-                    if (item.Researched)
-                        save.MiscResearch = AddId(save.MiscResearch, item.Id);
-                }
-                save.ToolResearch = "";
-                foreach (Tool item in gameItems.ToolItems)
-                {
-                    if (item.Researched)
-                        save.ToolResearch = AddId(save.ToolResearch, item.Id);
-                }
+                save.ClothResearch = ResearchedIds(gameItems.ClothItems);
+                save.FoodResearch = ResearchedIds(gameItems.FoodItems);
+                save.MiscResearch = ResearchedIds(gameItems.MiscItems);
+                save.ToolResearch = ResearchedIds(gameItems.ToolItems);
 
                 save.ClothInventory = "";
                 save.FoodInventory = "";
@@ -167,6 +147,20 @@ namespace FenreLor.GrillSimulator.Classes
             if (list.Length > 0)
                 list += ",";
             return list + id.ToString();
+        }
+
+        /// <summary>
+        /// The ids of the researched items, comma-separated.
+        /// </summary>
+        private static string ResearchedIds(IEnumerable<Item> items)
+        {
+            string list = "";
+            foreach (Item item in items)
+            {
+                if (item.Researched)
+                    list = AddId(list, item.Id);
+            }
+            return list;
         }
         #endregion
         #region public constructors

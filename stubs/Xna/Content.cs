@@ -1,6 +1,6 @@
 // Stand-in for XNA Framework 3.1, written from the game's callers: the content manager. Each asset
 // is a placeholder file named after it under the content root: .png for a Texture2D, .x for a
-// Model, .spritefont for a SpriteFont, .fx for an Effect. A model may carry a sidecar
+// Model, .spritefont for a SpriteFont. A model may carry a sidecar
 // <asset>.tag whose first line names a ContentTypeReader type; the reader gets the rest of the
 // file and what it returns becomes Model.Tag.
 using System;
@@ -53,8 +53,6 @@ namespace Microsoft.Xna.Framework.Content
                 return new Texture2D(assetName);
             if (type == typeof(SpriteFont) && File.Exists(path + ".spritefont"))
                 return new SpriteFont();
-            if (type == typeof(Effect) && File.Exists(path + ".fx"))
-                return new Effect();
             if (type == typeof(Model) && File.Exists(path + ".x"))
             {
                 Model model = new Model();

@@ -149,16 +149,6 @@ namespace Microsoft.Xna.Framework
             return new Matrix(System.Numerics.Matrix4x4.CreateScale(scale));
         }
 
-        /// <summary>
-        /// The inverse; a matrix that has none gives all NaN, as System.Numerics does.
-        /// </summary>
-        public static Matrix Invert(Matrix matrix)
-        {
-            System.Numerics.Matrix4x4 result;
-            System.Numerics.Matrix4x4.Invert(matrix.value, out result);
-            return new Matrix(result);
-        }
-
         public static Matrix operator *(Matrix matrix1, Matrix matrix2)
         {
             return new Matrix(matrix1.value * matrix2.value);
