@@ -17,6 +17,7 @@ namespace FenreLor.GrillSimulator.ParticleEngine
         private ParticleSettings settings = new ParticleSettings();
         private ContentManager content;
         private Texture2D texture;
+        private Effect particleEffect;
         private VertexDeclaration vertexDeclaration;
 
         /// <summary>
@@ -65,6 +66,23 @@ namespace FenreLor.GrillSimulator.ParticleEngine
         protected override void LoadContent()
         {
             texture = content.Load<Texture2D>(settings.TextureName);
+            // Every system sets its own texture and settings, so each draws with its own copy of
+            // the loaded effect.
+            particleEffect = content.Load<Effect>("ParticleEffect").Clone(base.Game.GraphicsDevice);
+
+            // What does not change from frame to frame goes to the effect once.
+            EffectParameterCollection parameters = particleEffect.Parameters;
+            parameters["Duration"].SetValue((float)settings.Duration.TotalSeconds);
+            parameters["DurationRandomness"].SetValue(settings.DurationRandomness);
+            parameters["Gravity"].SetValue(settings.Gravity);
+            parameters["EndVelocity"].SetValue(settings.EndVelocity);
+            parameters["MinColor"].SetValue(settings.MinColor.ToVector4());
+            parameters["MaxColor"].SetValue(settings.MaxColor.ToVector4());
+            parameters["RotateSpeed"].SetValue(new Vector2(settings.MinRotateSpeed, settings.MaxRotateSpeed));
+            parameters["StartSize"].SetValue(new Vector2(settings.MinStartSize, settings.MaxStartSize));
+            parameters["EndSize"].SetValue(new Vector2(settings.MinEndSize, settings.MaxEndSize));
+            parameters["Texture"].SetValue(texture);
+
             vertexDeclaration = new VertexDeclaration(base.Game.GraphicsDevice, ParticleVertex.VertexElements);
             base.LoadContent();
         }
@@ -129,9 +147,9 @@ namespace FenreLor.GrillSimulator.ParticleEngine
         }
 
         /// <summary>
-        /// Sets the blend of this system on the device and draws the live particles as point
-        /// sprites with the texture. The stand-in device has no call that takes the vertices, so
-        /// only the state is set here.
+        /// Draws the live particles as point sprites with the texture, through the particle effect
+        /// with the camera, the clock and the blend of this system. Nothing is drawn when there are
+        /// none.
         /// </summary>
         public override void Draw(GameTime gameTime)
         {
@@ -139,10 +157,30 @@ namespace FenreLor.GrillSimulator.ParticleEngine
 
             if (particles.Count > 0)
             {
+                particleEffect.Parameters["View"].SetValue(viewMatrix);
+                particleEffect.Parameters["Projection"].SetValue(projMatrix);
+                particleEffect.Parameters["ViewportHeight"].SetValue(device.Viewport.Height);
+                particleEffect.Parameters["CurrentTime"].SetValue(currentTime);
+
                 device.VertexDeclaration = vertexDeclaration;
+                device.RenderState.PointSpriteEnable = true;
+                device.RenderState.DepthBufferWriteEnable = false;
                 device.RenderState.AlphaBlendEnable = true;
                 device.RenderState.SourceBlend = settings.SourceBlend;
                 device.RenderState.DestinationBlend = settings.DestinationBlend;
+
+                ParticleVertex[] vertices = particles.ToArray();
+                particleEffect.Begin();
+                foreach (EffectPass pass in particleEffect.CurrentTechnique.Passes)
+                {
+                    pass.Begin();
+                    device.DrawUserPrimitives(PrimitiveType.PointList, vertices, 0, vertices.Length);
+                    pass.End();
+                }
+                particleEffect.End();
+
+                device.RenderState.PointSpriteEnable = false;
+                device.RenderState.DepthBufferWriteEnable = true;
             }
 
             base.Draw(gameTime);

@@ -11,7 +11,8 @@
 //   cancel        closes the on-screen keyboard without an answer.
 // After each line, if what the last frame drew differs from what was printed last, the screen
 // prints that frame: a line "== T s ==" (its game time in seconds, two decimals), then in draw order
-// one line "[asset name]" per sprite and one line with the text per DrawString.
+// one line "[asset name]" per sprite, one line with the text per DrawString and one line
+// "[asset name: N points]" per DrawUserPrimitives of point sprites.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,6 +1,6 @@
 // Stand-in for XNA Framework 3.1, written from the game's callers: the content manager. Each asset
 // is a placeholder file named after it under the content root: .png for a Texture2D, .x for a
-// Model, .spritefont for a SpriteFont. A model may carry a sidecar
+// Model, .spritefont for a SpriteFont, .fx for an Effect. A model may carry a sidecar
 // <asset>.tag whose first line names a ContentTypeReader type; the reader gets the rest of the
 // file and what it returns becomes Model.Tag.
 using System;
@@ -12,11 +12,13 @@ namespace Microsoft.Xna.Framework.Content
 {
     public class ContentManager
     {
+        private Game game;
         private string rootDirectory = "";
         private Dictionary<string, object> loadedAssets = new Dictionary<string, object>();
 
-        internal ContentManager()
+        internal ContentManager(Game game)
         {
+            this.game = game;
         }
 
         /// <summary>
@@ -53,6 +55,8 @@ namespace Microsoft.Xna.Framework.Content
                 return new Texture2D(assetName);
             if (type == typeof(SpriteFont) && File.Exists(path + ".spritefont"))
                 return new SpriteFont();
+            if (type == typeof(Effect) && File.Exists(path + ".fx"))
+                return new Effect(game.GraphicsDevice);
             if (type == typeof(Model) && File.Exists(path + ".x"))
             {
                 Model model = new Model();

@@ -160,12 +160,17 @@ namespace Microsoft.Xna.Framework
         private static readonly TimeSpan frameTime = TimeSpan.FromTicks(TimeSpan.TicksPerSecond / 60);
 
         private GameComponentCollection components = new GameComponentCollection();
-        private ContentManager content = new ContentManager();
+        private ContentManager content;
         private GraphicsDeviceManager graphicsDeviceManager;
         private GraphicsDevice graphicsDevice;
         private List<DrawableGameComponent> drawOrder = new List<DrawableGameComponent>();
         private long frameCount;
         private bool exitRequested;
+
+        public Game()
+        {
+            content = new ContentManager(this);
+        }
 
         public GameComponentCollection Components
         {

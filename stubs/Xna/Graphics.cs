@@ -1,6 +1,6 @@
 // Stand-in for XNA Framework 3.1, written from the game's callers: the graphics types. Nothing is
-// rendered. SpriteBatch only notes what each frame draws (textures by asset name, strings by their
-// text) so the console screen can print it.
+// rendered. SpriteBatch and DrawUserPrimitives only note what each frame draws (textures by asset
+// name, strings by their text, points by their texture and count) so the console screen can print it.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -15,6 +15,7 @@ namespace Microsoft.Xna.Framework.Graphics
         private PresentationParameters presentationParameters;
         private RenderState renderState;
         private VertexDeclaration vertexDeclaration;
+        private Texture2D passTexture;
         /// <summary>
         /// What the frame being drawn has drawn so far, and what the last whole frame drew: each
         /// entry is a Texture2D (a sprite) or a string (a DrawString).
@@ -57,6 +58,23 @@ namespace Microsoft.Xna.Framework.Graphics
         public void Clear(Color color)
         {
             drawing.Clear();
+        }
+
+        /// <summary>
+        /// The texture of the effect pass begun last, which DrawUserPrimitives draws with.
+        /// </summary>
+        internal Texture2D PassTexture
+        {
+            set { passTexture = value; }
+        }
+
+        /// <summary>
+        /// Draws nothing; notes "[texture: N points]" in the frame, N being the primitives asked for.
+        /// </summary>
+        public void DrawUserPrimitives<T>(PrimitiveType primitiveType, T[] vertexData, int vertexOffset, int primitiveCount)
+            where T : struct
+        {
+            Record("[" + (passTexture == null ? "" : passTexture.AssetName) + ": " + primitiveCount + " points]");
         }
 
         internal void Record(object item)
@@ -132,9 +150,16 @@ namespace Microsoft.Xna.Framework.Graphics
         }
     }
 
+    public enum PrimitiveType
+    {
+        PointList
+    }
+
     public class RenderState
     {
         private bool alphaBlendEnable;
+        private bool pointSpriteEnable;
+        private bool depthBufferWriteEnable = true;
         private Blend sourceBlend;
         private Blend destinationBlend;
 
@@ -146,6 +171,18 @@ namespace Microsoft.Xna.Framework.Graphics
         {
             get { return alphaBlendEnable; }
             set { alphaBlendEnable = value; }
+        }
+
+        public bool PointSpriteEnable
+        {
+            get { return pointSpriteEnable; }
+            set { pointSpriteEnable = value; }
+        }
+
+        public bool DepthBufferWriteEnable
+        {
+            get { return depthBufferWriteEnable; }
+            set { depthBufferWriteEnable = value; }
         }
 
         public Blend SourceBlend
@@ -213,6 +250,14 @@ namespace Microsoft.Xna.Framework.Graphics
         public byte A
         {
             get { return a; }
+        }
+
+        /// <summary>
+        /// The channels from 0 to 1.
+        /// </summary>
+        public Vector4 ToVector4()
+        {
+            return new Vector4(r / 255f, g / 255f, b / 255f, a / 255f);
         }
 
         public static Color White { get { return new Color(255, 255, 255); } }
@@ -417,17 +462,90 @@ namespace Microsoft.Xna.Framework.Graphics
         }
     }
 
+    /// <summary>
+    /// A loaded effect has one technique of one pass.
+    /// </summary>
     public class Effect
     {
+        private GraphicsDevice graphicsDevice;
         private EffectParameterCollection parameters = new EffectParameterCollection();
+        private EffectTechnique currentTechnique;
 
-        internal Effect()
+        internal Effect(GraphicsDevice graphicsDevice)
         {
+            this.graphicsDevice = graphicsDevice;
+            currentTechnique = new EffectTechnique(this);
+        }
+
+        public GraphicsDevice GraphicsDevice
+        {
+            get { return graphicsDevice; }
         }
 
         public EffectParameterCollection Parameters
         {
             get { return parameters; }
+        }
+
+        public EffectTechnique CurrentTechnique
+        {
+            get { return currentTechnique; }
+        }
+
+        /// <summary>
+        /// A new effect on the device, with the parameter values of this one.
+        /// </summary>
+        public Effect Clone(GraphicsDevice device)
+        {
+            Effect clone = new Effect(device);
+            clone.parameters = parameters.Clone();
+            return clone;
+        }
+
+        public void Begin()
+        {
+        }
+
+        public void End()
+        {
+        }
+    }
+
+    public class EffectTechnique
+    {
+        private ReadOnlyCollection<EffectPass> passes;
+
+        internal EffectTechnique(Effect effect)
+        {
+            passes = new ReadOnlyCollection<EffectPass>(new EffectPass[] { new EffectPass(effect) });
+        }
+
+        public ReadOnlyCollection<EffectPass> Passes
+        {
+            get { return passes; }
+        }
+    }
+
+    public class EffectPass
+    {
+        private Effect effect;
+
+        internal EffectPass(Effect effect)
+        {
+            this.effect = effect;
+        }
+
+        /// <summary>
+        /// Hands the texture set on the effect's parameters to the device.
+        /// </summary>
+        public void Begin()
+        {
+            effect.GraphicsDevice.PassTexture = effect.Parameters.Texture;
+        }
+
+        public void End()
+        {
+            effect.GraphicsDevice.PassTexture = null;
         }
     }
 
@@ -442,6 +560,30 @@ namespace Microsoft.Xna.Framework.Graphics
         /// <summary>
         /// Any name gives a parameter; the stand-in has no shader to check it against.
         /// </summary>
+        /// <summary>
+        /// The texture set on any of the parameters, or null.
+        /// </summary>
+        internal Texture2D Texture
+        {
+            get
+            {
+                foreach (EffectParameter parameter in parameters.Values)
+                {
+                    if (parameter.Texture != null)
+                        return parameter.Texture;
+                }
+                return null;
+            }
+        }
+
+        internal EffectParameterCollection Clone()
+        {
+            EffectParameterCollection clone = new EffectParameterCollection();
+            foreach (KeyValuePair<string, EffectParameter> parameter in parameters)
+                clone[parameter.Key].SetValue(parameter.Value.Texture);
+            return clone;
+        }
+
         public EffectParameter this[string name]
         {
             get
@@ -458,22 +600,30 @@ namespace Microsoft.Xna.Framework.Graphics
     }
 
     /// <summary>
-    /// Takes the values the game sets and keeps nothing, since nothing is rendered.
+    /// Takes the values the game sets and keeps only a texture, which a pass hands to the device.
     /// </summary>
     public class EffectParameter
     {
+        private Texture2D texture;
+
         internal EffectParameter()
         {
+        }
+
+        internal Texture2D Texture
+        {
+            get { return texture; }
         }
 
         public void SetValue(bool value) { }
         public void SetValue(int value) { }
         public void SetValue(float value) { }
+        public void SetValue(Vector2 value) { }
         public void SetValue(Vector3 value) { }
         public void SetValue(Vector4 value) { }
         public void SetValue(Matrix value) { }
         public void SetValue(Matrix[] value) { }
-        public void SetValue(Texture2D value) { }
+        public void SetValue(Texture2D value) { texture = value; }
     }
 
     #endregion

@@ -220,6 +220,23 @@ namespace FenreLor.GrillSimulator.Tests
             Assert.InRange(maxSmoke, 280, 302);
         }
 
+        /// <summary>
+        /// No particles before ignition; then every frame draws fire and smoke points, and the hot
+        /// grill draws more fire than the one just lit.
+        /// </summary>
+        [Fact]
+        public void TheBurningGrillDrawsFireAndSmokePoints()
+        {
+            string screen = Pad.Play(Pad.NewGame + HotGrill).Replace("\r", "");
+            int ignited = screen.LastIndexOf("Coal: 83 (100)");
+            Assert.DoesNotContain("points]", screen.Substring(0, ignited));
+
+            string burning = screen.Substring(ignited);
+            int[] fire = Regex.Matches(burning, @"\[fire: (\d+) points\]\n\[smoke: \d+ points\]").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+            Assert.Equal(Count(burning, "== "), fire.Length);
+            Assert.True(fire.Length == 2 && fire[1] > fire[0] * 2, string.Join(",", fire));
+        }
+
         [Fact]
         public void TheQueueNeverPassesThePlayersCapacity()
         {

@@ -1,0 +1,1 @@
+// Blank placeholder for the particle effect (point sprites): the stand-in loads it and renders nothing.
