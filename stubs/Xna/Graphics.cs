@@ -558,9 +558,6 @@ namespace Microsoft.Xna.Framework.Graphics
         }
 
         /// <summary>
-        /// Any name gives a parameter; the stand-in has no shader to check it against.
-        /// </summary>
-        /// <summary>
         /// The texture set on any of the parameters, or null.
         /// </summary>
         internal Texture2D Texture
@@ -584,6 +581,9 @@ namespace Microsoft.Xna.Framework.Graphics
             return clone;
         }
 
+        /// <summary>
+        /// Any name gives a parameter; the stand-in has no shader to check it against.
+        /// </summary>
         public EffectParameter this[string name]
         {
             get
