@@ -123,12 +123,12 @@ namespace FenreLor.GrillSimulator
             }
             // The selector is polled each frame instead of using a callback.
             // EndShowStorageDeviceSelector is only called once the result has completed, so Update
-            // never waits on it. A device that is not connected skips the save but still clears
-            // the request.
+            // never waits on it. A cancelled selector (no device) or a device that is not connected
+            // skips the save but still clears the request.
             if (GameSaveRequested && result.IsCompleted)
             {
                 StorageDevice device = Guide.EndShowStorageDeviceSelector(result);
-                if (device.IsConnected)
+                if (device != null && device.IsConnected)
                 {
                     SaveGame(device);
                 }
@@ -136,12 +136,12 @@ namespace FenreLor.GrillSimulator
             }
 
 
-            // ChangeScene is set after every finished load attempt, including a missing file or a
-            // disconnected device, so the menu always moves on.
+            // ChangeScene is set after every finished load attempt, including a missing file, a
+            // cancelled selector or a disconnected device, so the menu always moves on.
             if (GameLoadRequested && result.IsCompleted)
             {
                 StorageDevice device = Guide.EndShowStorageDeviceSelector(result);
-                if (device.IsConnected)
+                if (device != null && device.IsConnected)
                 {
                     LoadGame(device);
                 }
@@ -213,6 +213,7 @@ namespace FenreLor.GrillSimulator
                 string filename = Path.Combine(container.Path, "grillsim.dcc");
                 if (!File.Exists(filename))
                 {
+                    container.Dispose();
                     return;
                 }
                 stream = File.Open(filename, FileMode.OpenOrCreate, FileAccess.Read);

@@ -29,6 +29,11 @@ namespace FenreLor.GrillSimulator.Classes
         private float speed;
         private Boolean started;
         private Boolean queing;
+        /// <summary>
+        /// One generator shared by every customer, so customers generated in quick succession
+        /// still come out different.
+        /// </summary>
+        private static Random rand = new Random();
         #endregion
         #region public attributes
         public int Id
@@ -186,9 +191,6 @@ namespace FenreLor.GrillSimulator.Classes
         /// </summary>
         public void GenerateCustomer(int minFood, int maxFood,int playerLevel)
         {
-            // A new Random is seeded from the clock, so customers generated in quick succession
-            // can come out identical.
-            Random rand = new Random();
             name = nameDataBase[rand.Next(nameDataBase.Count)];
             // Age runs 7 to 119 and mood 1 to 99, since the upper bounds are exclusive.
             age = rand.Next(7, 120);

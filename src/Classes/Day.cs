@@ -205,18 +205,18 @@ namespace FenreLor.GrillSimulator.Classes
             // för att hantera ticks
             if (timeOfDayMS >= 1000)
             {
-                timeOfDayMS = 1;
+                timeOfDayMS -= 1000;
                 timeOfDaySek++;
 				timeOfDayTick++;
 			}
 			if (timeOfDaySek >= 60)
             {
-                timeOfDaySek = 1;
+                timeOfDaySek = 0;
                 timeOfDayMin++;
             }
             if (timeOfDayMin >= 60)
             {
-                timeOfDayMin = 1;
+                timeOfDayMin = 0;
                 timeOfDayHour++;
 		    }
             // Passes the speed factor to the grill so its temperature steps scale with game speed.

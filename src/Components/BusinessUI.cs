@@ -229,8 +229,20 @@ namespace FenreLor.GrillSimulator.Components
             int width = Game.GraphicsDevice.PresentationParameters.BackBufferWidth;
             int height = Game.GraphicsDevice.PresentationParameters.BackBufferHeight;
 
-            // If reading the action log throws, for example before SetGameSystem, the rest of the
-            // log is skipped for this frame and drawing goes on.
+            // background
+            spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.SaveState);
+            // The texture is stretched to the whole back buffer whatever its own size.
+            spriteBatch.Draw(texGrillUIMain, new Rectangle(0, 0, width, height), Color.White);
+            spriteBatch.End();
+
+            // text
+            spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.SaveState);
+            spriteBatch.Draw(texGrillUIText, new Rectangle(0, 0, width, height), Color.White);
+            spriteBatch.End();
+
+            // The action log goes over the background and title textures. If reading it throws,
+            // for example before SetGameSystem, the rest of the log is skipped for this frame and
+            // drawing goes on.
             try
             {
                 float gh = 0;
@@ -246,19 +258,6 @@ namespace FenreLor.GrillSimulator.Components
             catch (Exception)
             {
             }
-
-
-
-            // background
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.SaveState);
-            // The texture is stretched to the whole back buffer whatever its own size.
-            spriteBatch.Draw(texGrillUIMain, new Rectangle(0, 0, width, height), Color.White);
-            spriteBatch.End();
-
-            // text
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.SaveState);
-            spriteBatch.Draw(texGrillUIText, new Rectangle(0, 0, width, height), Color.White);
-            spriteBatch.End();
 
 
             
@@ -361,7 +360,7 @@ namespace FenreLor.GrillSimulator.Components
                         
 		                if (cus.Id == cusid)
 	                    {
-							if (cusInQue.Count > 3)
+							if (cusInQue.Count >= 3)
 							{ break; }
 	                        cusInQue.Add(cus);
 	                    }

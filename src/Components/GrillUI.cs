@@ -645,17 +645,6 @@ namespace FenreLor.GrillSimulator.Components
             itemsOnScreen.Clear();
             int swidth = Game.GraphicsDevice.PresentationParameters.BackBufferWidth;
             int sheight = Game.GraphicsDevice.PresentationParameters.BackBufferHeight;
-            try
-            {
-                float actionOffsetY = 0f;
-                foreach (String s in pGameSystem.Player.LatestActions)
-                {
-                    m_Font.WriteText2((int)(0.65f * (float)swidth), (int)((0.18f + actionOffsetY) * (float)sheight), (string)s);
-                    actionOffsetY += 0.04f;
-                }
-                m_Font.WriteAll(0.8f);
-            }
-            catch (Exception) { }
             if (mode == 1 || mode == 3)
             {
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
@@ -668,6 +657,18 @@ namespace FenreLor.GrillSimulator.Components
             spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
             spriteBatch.Draw(texGrillUIText, new Rectangle(0, 0, swidth, sheight), Color.White);
             spriteBatch.End();
+            // The action log goes over the background and title textures.
+            try
+            {
+                float actionOffsetY = 0f;
+                foreach (String s in pGameSystem.Player.LatestActions)
+                {
+                    m_Font.WriteText2((int)(0.65f * (float)swidth), (int)((0.18f + actionOffsetY) * (float)sheight), (string)s);
+                    actionOffsetY += 0.04f;
+                }
+                m_Font.WriteAll(0.8f);
+            }
+            catch (Exception) { }
             if (mode == 0)
             {
                 if (pGameSystem.TutorialMode == 11) { pGameSystem.TutorialMode = 12; }

@@ -134,16 +134,17 @@ namespace FenreLor.GrillSimulator.Components
 
             try
             {
-                // A Mode of 16 or more throws on the list index; the surrounding catch swallows it
-                // so nothing is drawn that frame.
+                // A Mode of 16 or more throws on the list index before Begin; the surrounding catch
+                // swallows it so nothing is drawn that frame.
                 if (mode >= 0)
                 {
+                    Texture2D page = tutorialDisplays[mode];
                     // SaveState restores device render state after the sprite pass so 3D drawing
                     // that follows is not disturbed.
                     spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Immediate, SaveStateMode.SaveState);
                     // The page is stretched over the whole back buffer, whatever its own pixel
                     // size.
-                    spriteBatch.Draw(tutorialDisplays[mode], new Rectangle(0, 0, width, height), Color.White);
+                    spriteBatch.Draw(page, new Rectangle(0, 0, width, height), Color.White);
                     spriteBatch.End();
                 }
             }

@@ -732,11 +732,11 @@ namespace FenreLor.GrillSimulator.Scenes
                                     // When the queue timer runs out, the head leaves as bought
                                     // whether or not a sale happened. Setting X to 2.1 puts them
                                     // just past the 0–2 window, so they cannot rejoin. The timer
-                                    // restarts from Player.QueTime rather than the 10000 used when
-                                    // someone joins.
-                                    if (queTime <= 0 && customer.Queing)
+                                    // restarts from the same 10000 used when someone joins, so the
+                                    // next head gets its full turn.
+                                    if (queTime <= 0 && customer.Queing && customer.Id == servingCustomerID)
                                     {
-                                        queTime = pGameSystem.Player.QueTime;
+                                        queTime = 10000;
                                         customer.Queing = false;
                                         customer.HasBought = true;
                                         tempPos.X = 2.1f;

@@ -1,6 +1,7 @@
 // Stand-in for XNA Framework 3.1, written from the game's callers: the screen and the pad of
 // player one, on the console. Game.Run() starts them on Console.In and Console.Out as they are at
-// that moment, and resets the pad and the Guide, so nothing carries over from an earlier game.
+// that moment, and resets the pad, the Guide and the open storage containers, so nothing carries
+// over from an earlier game.
 //
 // The pad reads one command a line (blank lines and lines starting with # are skipped):
 //   A B X Y Back Start LB RB Up Down Left Right, LeftX=v LeftY=v RightX=v RightY=v (v from -1 to 1)
@@ -8,7 +9,8 @@
 //       line ends in "for N"; then everything is released for 250 ms.
 //   wait N        N ms of game time with nothing held.
 //   type TEXT     answers the on-screen keyboard with TEXT ("type" alone: an empty text).
-//   cancel        closes the on-screen keyboard without an answer.
+//   cancel        closes the on-screen keyboard without an answer; with no keyboard showing, the
+//                 next storage device selector is cancelled and gives no device.
 // After each line, if what the last frame drew differs from what was printed last, the screen
 // prints that frame: a line "== T s ==" (its game time in seconds, two decimals), then in draw order
 // one line "[asset name]" per sprite, one line with the text per DrawString and one line
@@ -20,6 +22,7 @@ using System.IO;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Storage;
 
 namespace Microsoft.Xna.Framework
 {
@@ -29,6 +32,7 @@ namespace Microsoft.Xna.Framework
         private static TextWriter output;
         private static GamePadState pad;
         private static GuideResult keyboard;
+        private static bool selectorCancelled;
         private static List<object> shown = new List<object>();
 
         internal static void Start(TextReader consoleIn, TextWriter consoleOut)
@@ -37,6 +41,8 @@ namespace Microsoft.Xna.Framework
             output = consoleOut;
             pad = new GamePadState();
             keyboard = null;
+            selectorCancelled = false;
+            StorageDevice.CloseAll();
             shown.Clear();
         }
 
@@ -142,11 +148,24 @@ namespace Microsoft.Xna.Framework
             return true;
         }
 
+        /// <summary>
+        /// True once after a "cancel" given with no keyboard showing.
+        /// </summary>
+        internal static bool TakeSelectorCancel()
+        {
+            bool cancelled = selectorCancelled;
+            selectorCancelled = false;
+            return cancelled;
+        }
+
         private static void AnswerKeyboard(string text)
         {
             GuideResult answered = keyboard;
             if (answered == null)
+            {
+                selectorCancelled = text == null;
                 return;
+            }
             keyboard = null;
             answered.Complete(text);
         }

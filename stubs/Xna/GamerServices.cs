@@ -1,7 +1,7 @@
 // Stand-in for XNA Framework 3.1, written from the game's callers: the Guide. The on-screen
 // keyboard shows on the console as "[keyboard] TITLE: DESCRIPTION (DEFAULT)" and is answered by the
 // pad's "type" and "cancel" lines (see ConsoleScreen). The storage device selector completes at
-// once with the one device.
+// once with the one device, or with none when the pad has cancelled it beforehand.
 using System;
 using System.Threading;
 using Microsoft.Xna.Framework.Storage;
@@ -38,13 +38,16 @@ namespace Microsoft.Xna.Framework.GamerServices
         public static IAsyncResult BeginShowStorageDeviceSelector(PlayerIndex player, AsyncCallback callback, object state)
         {
             GuideResult result = new GuideResult(callback, state);
-            result.Complete(null);
+            result.Complete(ConsoleScreen.TakeSelectorCancel() ? null : "");
             return result;
         }
 
+        /// <summary>
+        /// The one device, or null when the selector was cancelled.
+        /// </summary>
         public static StorageDevice EndShowStorageDeviceSelector(IAsyncResult result)
         {
-            return new StorageDevice();
+            return ((GuideResult)result).Text == null ? null : new StorageDevice();
         }
     }
 

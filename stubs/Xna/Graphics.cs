@@ -329,14 +329,21 @@ namespace Microsoft.Xna.Framework.Graphics
     public class SpriteBatch
     {
         private GraphicsDevice graphicsDevice;
+        private bool begun;
 
         public SpriteBatch(GraphicsDevice graphicsDevice)
         {
             this.graphicsDevice = graphicsDevice;
         }
 
+        /// <summary>
+        /// Throws when the batch has begun and not yet ended.
+        /// </summary>
         public void Begin(SpriteBlendMode blendMode, SpriteSortMode sortMode, SaveStateMode stateMode)
         {
+            if (begun)
+                throw new InvalidOperationException("Begin cannot be called again until End has been called.");
+            begun = true;
         }
 
         public void Draw(Texture2D texture, Rectangle destinationRectangle, Color color)
@@ -362,6 +369,7 @@ namespace Microsoft.Xna.Framework.Graphics
 
         public void End()
         {
+            begun = false;
         }
     }
 

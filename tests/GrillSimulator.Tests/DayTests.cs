@@ -92,7 +92,11 @@ namespace FenreLor.GrillSimulator.Tests
                 "B\nY\nA\nB\nB\nY\nwait 300000\nRB\nY\nB\nLB\nX\nwait 500\nB\n");
 
             Assert.Equal(1, Count(screen, "(sound cashregister1)"));
-            Assert.Contains("Sold Sausage I. It was Ok", screen);
+            // The action log is drawn over the grill and business panels' backgrounds and titles.
+            string[] sold = screen.Split("== ").Where(f => f.Contains("Sold Sausage I. It was Ok")).ToArray();
+            Assert.Contains(sold, f => f.Contains("[Textures/businessUIMainText]"));
+            Assert.Contains(sold, f => f.Contains("[Textures\\grillUIMainText]"));
+            Assert.All(sold, f => Assert.Matches(@"UIMainText\](.|\n)*Sold Sausage I", f));
             Assert.Contains("Sausage I Qlty: 0", screen);
             int quality = int.Parse(Regex.Match(screen, @"Grill history\nSausage I Qlty: (\d+)\n").Groups[1].Value);
             Assert.Contains("Popularity: " + quality / 10, screen);
@@ -172,7 +176,7 @@ namespace FenreLor.GrillSimulator.Tests
         /// <summary>
         /// The game as Program starts it, read after every Update.
         /// </summary>
-        class SampledGame : GrillSimulator
+        internal class SampledGame : GrillSimulator
         {
             public Action<GrillDay, Classes.System> Sample;
 
@@ -252,6 +256,43 @@ namespace FenreLor.GrillSimulator.Tests
             };
             Pad.Play(Pad.NewGame + "A\nwait 500\nB\nwait 400000\n", Pad.NewStorage(), game);
             Assert.Equal(1, maxQueue);
+        }
+
+        /// <summary>
+        /// A hot day on which the first customer walks slowly, so the next one queues first: the
+        /// queue stays in step with who is queuing, and each head of the queue gets its full ten
+        /// seconds (625 frames of 16 ms) before leaving.
+        /// </summary>
+        [Fact]
+        public void EachHeadOfTheQueueLeavesInTurnAfterItsTime()
+        {
+            int frame = 0, headSince = 0, head = -1, mismatches = 0;
+            global::System.Collections.Generic.List<int> turns = new global::System.Collections.Generic.List<int>();
+            SampledGame game = new SampledGame();
+            game.Sample = (day, system) =>
+            {
+                system.Today.Weather = 999;
+                system.Today.Temperature = 39;
+                frame++;
+                var customers = SampledGame.Field<global::System.Collections.Generic.List<Classes.Customer>>(typeof(GrillDay), day, "activeCustomers");
+                var queue = SampledGame.Field<global::System.Collections.Generic.List<int>>(typeof(GrillDay), day, "activeCustomersQue");
+                if (customers.Count > 0 && customers[0].Id == 0)
+                    customers[0].Speed = 4;
+                if (!customers.Where(c => c.Queing).Select(c => c.Id).OrderBy(id => id).SequenceEqual(queue.OrderBy(id => id)))
+                    mismatches++;
+                int newHead = queue.Count > 0 ? queue[0] : -1;
+                if (newHead != head)
+                {
+                    if (head >= 0 && newHead >= 0)
+                        turns.Add(frame - headSince);
+                    head = newHead;
+                    headSince = frame;
+                }
+            };
+            Pad.Play(Pad.NewGame + "A\nwait 500\nB\nwait 200000\n", Pad.NewStorage(), game);
+
+            Assert.Equal(0, mismatches);
+            Assert.True(turns.Count >= 3 && turns.Min() >= 625, string.Join(",", turns));
         }
 
         /// <summary>

@@ -101,6 +101,18 @@ namespace FenreLor.GrillSimulator.Tests
             Assert.True(screen.IndexOf("[Textures\\Tutorial\\13]") > screen.IndexOf("Stats"));
             Assert.DoesNotContain("[Textures\\Tutorial\\", Pad.LastFrame(screen));
 
+            // A page past the last draws nothing, and the next page still draws.
+            DayTests.SampledGame game = new DayTests.SampledGame();
+            game.Sample = (day, system) =>
+            {
+                if (system.TutorialMode == 1)
+                    system.TutorialMode = 16;
+                else if (system.TutorialMode == 16)
+                    system.TutorialMode = 3;
+            };
+            screen = Pad.Play(start + "Start\nwait 500\n", Pad.NewStorage(), game);
+            Assert.Contains("[Textures\\Tutorial\\3]", screen);
+
             // Without the tutorial no page ever shows.
             screen = Pad.Play(NewGame + "Start\nStart\n");
             Assert.Contains("Tutorial: No", screen);

@@ -66,9 +66,10 @@ namespace FenreLor.GrillSimulator.Tests
         [Fact]
         public void RbAtHomeSavesAndLoadGameGoesHomeWithTheSave()
         {
-            // With no saved game, Load Game goes home with the new game.
-            string screen = Pad.Play(Pad.LoadGame);
+            // With no saved game, Load Game goes home with the new game, and RB there saves it.
+            string screen = Pad.Play(Pad.LoadGame + "RB\nwait 100\n");
             Assert.Contains("Money: 100 $", Pad.LastFrame(screen));
+            Assert.Equal(100f, Read(Pad.SaveFile(Pad.Storage)).PlayerMoney);
 
             string storage = Pad.Storage;
             Pad.Play(Pad.NewGame + "Y\nA\nA\nB\nRB\nwait 100\n", storage);
@@ -79,6 +80,12 @@ namespace FenreLor.GrillSimulator.Tests
             screen = Pad.Play(Pad.LoadGame + "B\n", storage);
             Assert.Contains("Money: 96 $", screen);
             Assert.Contains("Sausage I: 2", Pad.LastFrame(screen));
+
+            // A cancelled device selector loads nothing, so home has the new game, and saves
+            // nothing.
+            screen = Pad.Play("cancel\n" + Pad.LoadGame + "cancel\nRB\nwait 100\n", storage);
+            Assert.Contains("Money: 100 $", Pad.LastFrame(screen));
+            Assert.Equal(96f, Read(Pad.SaveFile(storage)).PlayerMoney);
         }
 
         [Fact]
