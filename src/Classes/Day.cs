@@ -197,11 +197,11 @@ namespace FenreLor.GrillSimulator.Classes
             TimeOfDayHour = 0;
             TimeOfDayMin = 6; 
         }
-        public void UpdateDay(GameTime gameTime, float ff) 
+        public void UpdateDay(GameTime gameTime, float fastForward) 
         {
-            // ff is truncated to an int first. A factor of 2.7 advances time at 2x, and any value
-            // below 1 stops the clock.
-            timeOfDayMS += gameTime.ElapsedGameTime.Milliseconds * (int)(ff);
+            // fastForward is truncated to an int first. A factor of 2.7 advances time at 2x, and any
+            // value below 1 stops the clock.
+            timeOfDayMS += gameTime.ElapsedGameTime.Milliseconds * (int)(fastForward);
             // för att hantera ticks
             if (timeOfDayMS >= 1000)
             {
@@ -221,7 +221,7 @@ namespace FenreLor.GrillSimulator.Classes
 		    }
             // Passes the speed factor to the grill so its temperature steps scale with game speed.
             // grillHandler is created in NewDay, which the constructor runs.
-            grillHandler.Ff = ff;
+            grillHandler.FastForward = fastForward;
                                
         }
         public void NewDay()

@@ -39,11 +39,11 @@ namespace FenreLor.GrillSimulator.Classes
             get { return targetGassTemperature; }
             set { targetGassTemperature = value; }
         }
-        private float ff = 1.0f;
-        public float Ff
+        private float fastForward = 1.0f;
+        public float FastForward
         {
-            get { return ff; }
-            set { ff = value; }
+            get { return fastForward; }
+            set { fastForward = value; }
         }
         public float Temp
         {
@@ -140,12 +140,12 @@ namespace FenreLor.GrillSimulator.Classes
             {
                 if (firedUp)
                 {
-                    temperature += (((GenerateTemperatureCoal(time))/30.0f)*(ff*1.001f)); 
+                    temperature += (((GenerateTemperatureCoal(time))/30.0f)*(fastForward*1.001f)); 
                 }
             }
             else // gass grill
             {
-                temperature += ((GenerateTemperatureGass(time)) *ff);
+                temperature += ((GenerateTemperatureGass(time)) *fastForward);
             }
 
                 

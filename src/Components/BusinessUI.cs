@@ -39,13 +39,13 @@ namespace FenreLor.GrillSimulator.Components
         List<int> queID;
         List<Customer> customers;
         TextureFont m_Font;
-        public float Fastforward
+        public float FastForward
         {
             set
             {
-                fastforward = value;
+                fastForward = value;
             }
-            get { return fastforward; }
+            get { return fastForward; }
         }
         /// <summary>
         /// Other code may set this directly. A value outside 0 to 4 draws only the background and
@@ -107,7 +107,7 @@ namespace FenreLor.GrillSimulator.Components
             base.Initialize();
         }
 
-        float fastforward = 1.0f;
+        float fastForward = 1.0f;
         /// <summary>
         /// CUSTOMERS
         /// </summary>

@@ -29,7 +29,7 @@ namespace FenreLor.GrillSimulator.Components
             get { return gassGrill; }
             set { gassGrill = value; }
         }
-        float fastforward = 1f;
+        float fastForward = 1f;
         float newSelectionTimer = 200f;
         /// <summary>
         /// Maps a done fraction to a bar colour. The input is multiplied by 100, so 0.95 becomes 95
@@ -54,10 +54,10 @@ namespace FenreLor.GrillSimulator.Components
             if (size > 120) { retColor = new Color(0, 0, 0); }
             return retColor;
         }
-        public float Fastforward
+        public float FastForward
         {
-            get { return fastforward; }
-            set { fastforward = value; }
+            get { return fastForward; }
+            set { fastForward = value; }
         }
         public float NewSelectionTimer
         {
@@ -129,10 +129,10 @@ namespace FenreLor.GrillSimulator.Components
         {
             pGameSystem = gs;
         }
-        public void BBQItemsOnGrill(float time, float ff)
+        public void BBQItemsOnGrill(float time, float fastForward)
         {
             int modelId = -1;
-            time *= ff;
+            time *= fastForward;
             if (gassGrill)
             {
                 // Gas used is elapsed ms times target temperature divided by 1,000,000; 16 ms at

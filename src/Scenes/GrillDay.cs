@@ -29,7 +29,7 @@ namespace FenreLor.GrillSimulator.Scenes
         private int servingCustomerID = -1;
 
         private float zoomScenery = 35;
-        private float ff = 1f;
+        private float fastForward = 1f;
         private float newCustomerTimer = 60000f;
         private float queTime = 10000f;
 
@@ -97,10 +97,10 @@ namespace FenreLor.GrillSimulator.Scenes
             set { mode = value; }
         }
 
-        public float Ff
+        public float FastForward
         {
-            get { return ff; }
-            set { ff = value; }
+            get { return fastForward; }
+            set { fastForward = value; }
         }
 
         public BusinessUI BusinessUI
@@ -355,14 +355,14 @@ namespace FenreLor.GrillSimulator.Scenes
             if (newSelectionTimer < 0)
                 newSelectionTimer = 0;
 
-            newCustomerTimer -= (float)gameTime.ElapsedGameTime.Milliseconds * ff;
+            newCustomerTimer -= (float)gameTime.ElapsedGameTime.Milliseconds * fastForward;
 
             if (newCustomerTimer < 0)
                 newCustomerTimer = 0;
 
             // The queue countdown runs faster with fast-forward and is further scaled by
             // Player.QueTime.
-            queTime -= (float)gameTime.ElapsedGameTime.Milliseconds * ff * pGameSystem.Player.QueTime;
+            queTime -= (float)gameTime.ElapsedGameTime.Milliseconds * fastForward * pGameSystem.Player.QueTime;
 
             if (newCustomerTimer < 0)
                 newCustomerTimer = 0;
@@ -381,20 +381,20 @@ namespace FenreLor.GrillSimulator.Scenes
                 if (pGameSystem.Today.TimeOfDaySek < pGameSystem.Today.GrillHandler.Setup.AddTime)
                 {
                     justWent = true;
-                    ff = 8;
-                    grillUI.Fastforward = 8;
+                    fastForward = 8;
+                    grillUI.FastForward = 8;
                 }
 
                 // Both flags must be true here. The two tests above are mutually exclusive within
                 // a frame, so this runs on the frame after the 8x period ends.
                 if (justWent && willNotGoNextTime)
                 {
-                    ff = 1;
-                    grillUI.Fastforward = 1;
+                    fastForward = 1;
+                    grillUI.FastForward = 1;
                     justWent = false;
                 }
 
-                pGameSystem.Today.UpdateDay(gameTime, ff);
+                pGameSystem.Today.UpdateDay(gameTime, fastForward);
             }
 
             // References are handed to the panels once, on the first Update. Data set afterwards
@@ -682,10 +682,10 @@ namespace FenreLor.GrillSimulator.Scenes
                                 {
                                     //give it a speed
                                     Vector3 tempPos = customer.Position;
-                                    // Walking speed in units per frame is the elapsed ms times ff,
-                                    // divided by (Speed*100). Example: 16 ms at ff 1 with Speed
-                                    // 0.5 moves 0.32 units.
-                                    tempPos.X += gameTime.ElapsedGameTime.Milliseconds * ff / (customer.Speed * 100);
+                                    // Walking speed in units per frame is the elapsed ms times
+                                    // fastForward, divided by (Speed*100). Example: 16 ms at
+                                    // fastForward 1 with Speed 0.5 moves 0.32 units.
+                                    tempPos.X += gameTime.ElapsedGameTime.Milliseconds * fastForward / (customer.Speed * 100);
 
                                     // A customer joins the queue only if all of these hold: the
                                     // queue is below Player.Capacity, the customer is inside the
