@@ -219,12 +219,12 @@ namespace FenreLor.GrillSimulator.Classes
         public void DeleteAllSoldItems()
         {
             List<int> deleteItem = new List<int>();
-            Boolean notdone = false;
+            Boolean done = false;
 
-            while (!notdone)
+            while (!done)
             {
                 deleteItem.Clear();
-                int curentIndex = 0;
+                int currentIndex = 0;
                 foreach (Item citem in Items)
                 {
                     Food item = citem as Food;
@@ -232,14 +232,14 @@ namespace FenreLor.GrillSimulator.Classes
                     {
                         if (item.Deleted)
                         {
-                            deleteItem.Add(curentIndex);
+                            deleteItem.Add(currentIndex);
                         }
                     }
-                    curentIndex++;
+                    currentIndex++;
                 }
                 if (deleteItem.Count <= 0)
                 {
-                    notdone = true;
+                    done = true;
                 }
                 else
                 {

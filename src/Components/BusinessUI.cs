@@ -245,13 +245,13 @@ namespace FenreLor.GrillSimulator.Components
             // drawing goes on.
             try
             {
-                float gh = 0;
+                float actionOffsetY = 0;
                 foreach (var item in pGameSystem.Player.LatestActions)
 	            {
 		            // Rows start at 18% of the height and step by 4%. At 720 pixels tall they land
 		            // at y 129, 158, 187.
-		            m_Font.WriteText2((int)(0.65f*width),(int)((0.18f+gh)*height),item.ToString());
-                    gh += 0.04f;
+		            m_Font.WriteText2((int)(0.65f*width),(int)((0.18f+actionOffsetY)*height),item.ToString());
+                    actionOffsetY += 0.04f;
 	            }
                 m_Font.WriteAll(0.8f);
             }
@@ -328,9 +328,9 @@ namespace FenreLor.GrillSimulator.Components
                         Food item = i as Food;
 	                    if (item != null)
                         {
-                            int antal = pGameSystem.Player.PlayerInventory.FindNumberOfEatableItemsWithID(item.Id);
+                            int eatableCount = pGameSystem.Player.PlayerInventory.FindNumberOfEatableItemsWithID(item.Id);
                             // Foods with no eatable units are left out.
-                            if (antal > 0)
+                            if (eatableCount > 0)
                             {
                                 bool find = false;
                                 foreach (var id in idItems)
@@ -344,7 +344,7 @@ namespace FenreLor.GrillSimulator.Components
                                 {
                                     idItems.Add(item.Id);
                                     
-                                    m_Font.WriteText2((int)(0.5f * width), (int)((0.27f+ypos2) * height), item.FriendlyName+": "+antal); ypos2 += 0.03f;
+                                    m_Font.WriteText2((int)(0.5f * width), (int)((0.27f+ypos2) * height), item.FriendlyName+": "+eatableCount); ypos2 += 0.03f;
                                 }
                             }
                         }

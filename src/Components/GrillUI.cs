@@ -212,18 +212,18 @@ namespace FenreLor.GrillSimulator.Components
                     item.InnerTemperature += (item.ChargeSide2 * 0.01f);
                     // The inside cooks more slowly as Level rises. Level 10 adds nothing, and a
                     // Level above 10 would make DoneInside fall.
-                    float mckra = (10f - item.Level);
-                    item.DoneInside += item.InnerTemperature * mckra;
+                    float insideCookRate = (10f - item.Level);
+                    item.DoneInside += item.InnerTemperature * insideCookRate;
                    
                     
-                    Vector3 AC = pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].AmbientLightColor;
-                    Vector3 DC = pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].DiffuseLightColor;
+                    Vector3 ambientColor = pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].AmbientLightColor;
+                    Vector3 diffuseColor = pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].DiffuseLightColor;
                     // Darkens the model as the inside cooks. At DoneInside 100, ambient is 0.5 -
                     // 0.4 = 0.1 and diffuse is 0.6. Past 125 the ambient value goes below zero.
-                    AC = new Vector3(0.5f - ((item.DoneInside / 100f) / 2.5f));
-                    DC = new Vector3(1.0f - ((item.DoneInside / 100f) / 2.5f));
-                    pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].AmbientLightColor = AC;
-                    pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].DiffuseLightColor = DC;
+                    ambientColor = new Vector3(0.5f - ((item.DoneInside / 100f) / 2.5f));
+                    diffuseColor = new Vector3(1.0f - ((item.DoneInside / 100f) / 2.5f));
+                    pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].AmbientLightColor = ambientColor;
+                    pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].DiffuseLightColor = diffuseColor;
 
                     // The side away from the heat loses charge at grilltemp / (1000 * Level). At
                     // temp 200 and Level 2 that is 0.1 per call, while the heated side keeps its
@@ -358,10 +358,10 @@ namespace FenreLor.GrillSimulator.Components
 
                                 int id = -1;
                                 Object o = pGameSystem.Player.PlayerInventory.Items[selectedItemIndex];
-                                Food foo = o as Classes.Food;
-                                if (foo != null)
+                                Food food = o as Classes.Food;
+                                if (food != null)
                                 {
-                                    id = foo.Id;
+                                    id = food.Id;
                                 }
 
                                 // Copies the look of the matching template so the grill model has
@@ -678,10 +678,10 @@ namespace FenreLor.GrillSimulator.Components
                 float x = 0.2f;
                 float y = 0.8f;
                 int iter = 0;
-                int toF = 0;
-                // searchCap counts every inventory entry, food or not, so it matches the index
-                // into Items that is used when adding an item.
-                int searchCap = 0;
+                int visibleSlot = 0;
+                // inventoryIndex counts every inventory entry, food or not, so it matches the
+                // index into Items that is used when adding an item.
+                int inventoryIndex = 0;
                 foreach (Object o in pGameSystem.Player.PlayerInventory.Items)
                 {
                     Food search = o as Classes.Food;
@@ -689,9 +689,9 @@ namespace FenreLor.GrillSimulator.Components
                     {
                         if (search.Grilled == false)
                         {
-                            foreach (DBModel tmp in pGameData)
+                            foreach (DBModel model in pGameData)
                             {
-                                if (search.Id == tmp.Id)
+                                if (search.Id == model.Id)
                                 {
                                     // iter counts only foods that are not yet grilled and have a
                                     // template. Only positions menuScrollPos to menuScrollPos + 3
@@ -699,7 +699,7 @@ namespace FenreLor.GrillSimulator.Components
                                     if (iter >= menuScrollPos && iter <= menuScrollPos + 3)
                                     {
                                         Color c = Color.White;
-                                        if (toF == selectedItem)
+                                        if (visibleSlot == selectedItem)
                                         {
                                             c = Color.White;
                                         }
@@ -725,17 +725,17 @@ namespace FenreLor.GrillSimulator.Components
                                         {
                                             c = Color.Olive;
                                         }
-                                        if (toF == selectedItem)
+                                        if (visibleSlot == selectedItem)
                                         {
                                             c = Color.White;
-                                            selectedItemIndex = searchCap;
+                                            selectedItemIndex = inventoryIndex;
                                         }
                                         spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
-                                        spriteBatch.Draw(tmp.TexIcon,
+                                        spriteBatch.Draw(model.TexIcon,
                                             new Rectangle((int)(x * (float)swidth), (int)(y * (float)sheight), (int)(0.07f * (float)swidth), (int)(0.07f * (float)sheight)), c);
                                         spriteBatch.End();
                                         x += 0.08f;
-                                        toF++;
+                                        visibleSlot++;
                                         itemsOnScreen.Add(search.Id);
                                     }
                                     iter++;
@@ -743,7 +743,7 @@ namespace FenreLor.GrillSimulator.Components
                             }
                         }
                     }
-                    searchCap++;
+                    inventoryIndex++;
                 }
                 
                 
@@ -916,12 +916,12 @@ namespace FenreLor.GrillSimulator.Components
                     // shown.
                     if (selectedItem >= itemsOnScreen.Count) { selectedItem = itemsOnScreen.Count - 1; }
                     Food f = null;
-                    foreach (Food foo in pGameSystem.GameItems.FoodItems)
+                    foreach (Food food in pGameSystem.GameItems.FoodItems)
                     {
 
-                        if (selectedItem < itemsOnScreen.Count && foo.Id == itemsOnScreen[selectedItem])
+                        if (selectedItem < itemsOnScreen.Count && food.Id == itemsOnScreen[selectedItem])
                         {
-                            f = foo;
+                            f = food;
                         }
                     }
                     if (f != null)

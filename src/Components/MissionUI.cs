@@ -138,17 +138,17 @@ namespace FenreLor.GrillSimulator.Components
                     // Mission for today's date looked up through the year schedule.
                     Mission m = pGameSystem.GameMissions.GameMissions[pGameSystem.YearSchedule.GetTodaysMissionId(pGameSystem.Today.Date, pGameSystem.Today.Month)];
 
-                    float rh = 0.0f;
+                    float rowOffsetY = 0.0f;
                     for (int i = 0; i < m.WhatToMake.Count; i++)
                     {
                         Food f = pGameSystem.GameItems.GetFoodDataWithID(m.WhatToMake[i].FoodId);
                         // Progress counts eatable inventory items matching the food's id against
                         // the required amount.
                         int numSatisfied = pGameSystem.Player.PlayerInventory.FindNumberOfEatableItemsWithID(f.id);
-                        m_Font.WriteText2((int)(0.73f * width), (int)((0.2f + rh) * height), f.FriendlyName + ": " + numSatisfied + " \\ " + m.WhatToMake[i].Amount);
+                        m_Font.WriteText2((int)(0.73f * width), (int)((0.2f + rowOffsetY) * height), f.FriendlyName + ": " + numSatisfied + " \\ " + m.WhatToMake[i].Amount);
                         // Each objective row is 3.5 percent of screen height below the previous
                         // one.
-                        rh += 0.035f;
+                        rowOffsetY += 0.035f;
                     }
                     m_Font.WriteAll(0.5f);
                 }
@@ -173,17 +173,17 @@ namespace FenreLor.GrillSimulator.Components
                     m_Font.WriteText2((int)(beginX * width), (int)(0.46f * height), m.Description4);
                     m_Font.WriteText2((int)(beginX * width), (int)(0.5f * height), "Objectives");
 
-                    float rh = 0.0f;
+                    float rowOffsetY = 0.0f;
                     for (int i = 0; i < m.WhatToMake.Count; i++)
                     {
                         Food f = pGameSystem.GameItems.GetFoodDataWithID(m.WhatToMake[i].FoodId);
                         // The displayed quality threshold is the food's MinDoneLimit value.
-                        m_Font.WriteText2((int)(beginX * width), (int)((0.54f+rh) * height), "Make " + m.WhatToMake[i].Amount + " " +
+                        m_Font.WriteText2((int)(beginX * width), (int)((0.54f+rowOffsetY) * height), "Make " + m.WhatToMake[i].Amount + " " +
                                     f.FriendlyName + "'s with min. qlty: " + f.MinDoneLimit + " %");
-                        rh += 0.04f;
+                        rowOffsetY += 0.04f;
                     }
                     // Rewards line sits one 4 percent step below the last objective row.
-                    m_Font.WriteText2((int)(beginX * width), (int)((0.58f + rh) * height), "Rewards: " + m.MoneyPrize);
+                    m_Font.WriteText2((int)(beginX * width), (int)((0.58f + rowOffsetY) * height), "Rewards: " + m.MoneyPrize);
 
                     m_Font.WriteAll(0.7f);
                 }

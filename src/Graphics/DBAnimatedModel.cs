@@ -379,9 +379,9 @@ namespace FenreLor.GrillSimulator.Graphics
         /// 0 plays walk and 1 plays idle; other values are ignored. Asking for the clip already
         /// playing does nothing, so calling this every frame does not restart the clip.
         /// </summary>
-        public void PlayAnimations(int id)
+        public void PlayAnimations(int animation)
         {
-            switch (id)
+            switch (animation)
             {
                 case 0:// walking!
                     if (!animWalkPlaying)

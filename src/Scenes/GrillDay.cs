@@ -167,16 +167,16 @@ namespace FenreLor.GrillSimulator.Scenes
         /// </summary>
         public int BuyReadyItemFromPlayerWithId(int id)
         {
-            int count = -1;
+            int index = -1;
             foreach (object item in pGameSystem.Player.PlayerInventory.Items)
             {
-                count++;
+                index++;
                 Food food = item as Food;
 
                 if (food != null)
                 {
                     if ((!food.Deleted) && (food.id == id) && (food.TakenOffTheGrill == true) && (food.Quality >= food.MinDoneLimit))
-                        return count;
+                        return index;
                 }
             }
 
@@ -666,7 +666,7 @@ namespace FenreLor.GrillSimulator.Scenes
                             newCustomerTimer = 1000;
                     }
 
-                    int count = 0;
+                    int customerIndex = 0;
 
                     try
                     {
@@ -675,7 +675,7 @@ namespace FenreLor.GrillSimulator.Scenes
                             customer.Update(gameTime);
 
                             //find matching model with the ID
-                            int count2 = 0;
+                            int modelIndex = 0;
                             foreach (DBAnimatedModel model in activeCustomersModels)
                             {
                                 if (customer.Id == model.Id)
@@ -838,13 +838,13 @@ namespace FenreLor.GrillSimulator.Scenes
                                         // removed one are updated on the next frame. Model and
                                         // customer indexes line up only because both lists are
                                         // appended and removed together.
-                                        activeCustomersModels.RemoveAt(count2);
-                                        activeCustomers.RemoveAt(count);
+                                        activeCustomersModels.RemoveAt(modelIndex);
+                                        activeCustomers.RemoveAt(customerIndex);
                                     }
                                 }
-                                count2++;
+                                modelIndex++;
                             }
-                            count++;
+                            customerIndex++;
                         }
                     }
                     catch (Exception)
@@ -869,10 +869,10 @@ namespace FenreLor.GrillSimulator.Scenes
 
             // Grill slots form a 2×2 grid: front-left, front-right, back-left, back-right. There
             // is no default case, so a fifth or later item reuses the previous item's translation.
-            int lowestSpot = 0;
+            int grillSpot = 0;
             foreach (DBModel itemModel in pGameSystem.Today.GrillHandler.ModelItemsOnGrill)
             {
-                switch (lowestSpot)
+                switch (grillSpot)
                 {
                     case 0:
                         rotMatrix = Matrix.CreateTranslation(-0.8f, 10.3f+itemModel.TransY, 209.2f);
@@ -895,13 +895,13 @@ namespace FenreLor.GrillSimulator.Scenes
 
                 // The tongs are only posed at the selected slot while the grill panel is in its
                 // item mode and tongs are equipped.
-                if (mode == 1 && grillUI.SelectedItemOnGrill == lowestSpot && grillUI.Mode == 2 && pGameSystem.Player.Equiptment.Thongs != -1)
+                if (mode == 1 && grillUI.SelectedItemOnGrill == grillSpot && grillUI.Mode == 2 && pGameSystem.Player.Equiptment.Thongs != -1)
                 {
                     modelMatrix = Matrix.CreateRotationX(-0.5f) * Matrix.CreateRotationY((float)Math.PI) * Matrix.CreateScale(0.2f) * (Matrix.CreateTranslation(0, 1.8f, -3.85f) * rotMatrix);
                     pGameData[pGameSystem.Player.Equiptment.Thongs].Update(vecEye, viewMatrix, modelMatrix, gameTime);
                 }
 
-                lowestSpot++;
+                grillSpot++;
             }
 
 

@@ -581,9 +581,9 @@ namespace FenreLor.GrillSimulator.Scenes
                 // The model is shifted 10 units along Z, tipped about 91 degrees (1.59 rad), and
                 // then spun around the vertical axis.
                 Matrix mTrans = Matrix.CreateTranslation(new Vector3(0, 0, 10));
-                Matrix mrotY = Matrix.CreateRotationX(1.59f);
-                Matrix mrotX = Matrix.CreateRotationY(rotateCharacter);
-                mTrans = mTrans * mrotY * mrotX;
+                Matrix mRotX = Matrix.CreateRotationX(1.59f);
+                Matrix mRotY = Matrix.CreateRotationY(rotateCharacter);
+                mTrans = mTrans * mRotX * mRotY;
                 Matrix scale = Matrix.CreateScale(0.3f);
 
                 // Scaling after the other transforms also shrinks the offset, so the 10-unit shift
@@ -723,7 +723,7 @@ namespace FenreLor.GrillSimulator.Scenes
 
                     // Write Text
 
-                    int c = 0;
+                    int row = 0;
                     // Rows start at 15% height. The name row is followed by a 10% gap and the rest
                     // by 6% each, so rows fall at 0.15, 0.25, 0.31, 0.37, 0.43 and 0.49.
                     float y = 0.15f;
@@ -732,9 +732,9 @@ namespace FenreLor.GrillSimulator.Scenes
                     // still draws.
                     try
                     {
-                        // The row whose index matches selectedNewGame is written in light green. c
-                        // counts rows in the same order as the switch cases in Update.
-                        if (c == selectedNewGame)
+                        // The row whose index matches selectedNewGame is written in light green.
+                        // row counts the rows in the same order as the switch cases in Update.
+                        if (row == selectedNewGame)
                         {
                             m_Font.WriteText2((int)(0.60f * screenWidth), (int)(y * screenHeight), pGameSystem.Player.Name, Microsoft.Xna.Framework.Graphics.Color.LightGreen);
                         }
@@ -751,9 +751,9 @@ namespace FenreLor.GrillSimulator.Scenes
                     {
 
                     }
-                    c++;
+                    row++;
                     y += 0.1f;
-                    if (c == selectedNewGame)
+                    if (row == selectedNewGame)
                     {
                         m_Font.WriteText2((int)(0.60f * screenWidth), (int)(y * screenHeight), "Sex: Female", Microsoft.Xna.Framework.Graphics.Color.LightGreen);
                     }
@@ -761,9 +761,9 @@ namespace FenreLor.GrillSimulator.Scenes
                     {
                         m_Font.WriteText2((int)(0.60f * screenWidth), (int)(y * screenHeight), "Sex: Female");
                     }
-                    c++;
+                    row++;
                     y += 0.06f;
-                    if (c == selectedNewGame)
+                    if (row == selectedNewGame)
                     {
                         m_Font.WriteText2((int)(0.60f * screenWidth), (int)(y * screenHeight), "Hair Color: " + colorHair[selectedColorHair], Microsoft.Xna.Framework.Graphics.Color.LightGreen);
                         // The hair colours are pushed into the player every Draw, not only when
@@ -776,9 +776,9 @@ namespace FenreLor.GrillSimulator.Scenes
                         m_Font.WriteText2((int)(0.60f * screenWidth), (int)(y * screenHeight), "Hair Color: " + colorHair[selectedColorHair]);
                         this.pGameSystem.Player.HairAmbientColor = this.colorCodes[this.selectedColorHair];
                     }
-                    c++;
+                    row++;
                     y += 0.06f;
-                    if (c == selectedNewGame)
+                    if (row == selectedNewGame)
                     {
                         // The label reads colorHair with the highlight index. That works because
                         // colorHigh holds a copy of the same names in the same order.
@@ -790,9 +790,9 @@ namespace FenreLor.GrillSimulator.Scenes
                         m_Font.WriteText2((int)(0.60f * screenWidth), (int)(y * screenHeight), "Highlight color: " + colorHair[selectedColorHigh]);
                         this.pGameSystem.Player.HairDiffuesColor = this.colorCodes[this.selectedColorHigh];
                     }
-                    c++;
+                    row++;
                     y += 0.06f;
-                    if (c == selectedNewGame)
+                    if (row == selectedNewGame)
                     {
                         m_Font.WriteText2((int)(0.60f * screenWidth), (int)(y * screenHeight), "Team: " + pGameSystem.GameLeague.Teams[this.selectedTeam].TeamName, Microsoft.Xna.Framework.Graphics.Color.LightGreen);
                     }
@@ -800,9 +800,9 @@ namespace FenreLor.GrillSimulator.Scenes
                     {
                         m_Font.WriteText2((int)(0.60f * screenWidth), (int)(y * screenHeight), "Team: " + pGameSystem.GameLeague.Teams[this.selectedTeam].TeamName);
                     }
-                    c++;
+                    row++;
                     y += 0.06f;
-                    if (c == selectedNewGame)
+                    if (row == selectedNewGame)
                     {
                         if (tutorialMode == true)
                         {
