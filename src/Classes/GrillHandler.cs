@@ -98,8 +98,8 @@ namespace FenreLor.GrillSimulator.Classes
             }
             float t = time/6;
             float Px=0f;
-            Px=((200 - (float) (setup.AddCoal * 2)) / 1800f);
-            float Py = (((float)setup.AddFlamable)/18.0f) ;
+            Px=((200 - setup.AddCoal * 2) / 1800f);
+            float Py = (setup.AddFlamable / 18.0f) ;
            
             // This is (1 + Py - Px·t) cubed. It is positive while Px·t < 1 + Py, zero at t = (1 +
             // Py) / Px, and negative after. With AddCoal 50 and AddFlamable 0, Px ≈ 0.056 and the

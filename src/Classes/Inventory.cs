@@ -262,11 +262,11 @@ namespace FenreLor.GrillSimulator.Classes
                 {
                     if (!item.Deleted)
                     {
-                        if (((Food)item).id == id)
+                        if (item.id == id)
                         {
                             if (item.Grilled)
                             {
-                                    if ((item).Quality >= ((Food)item).MinDoneLimit)
+                                    if (item.Quality >= item.MinDoneLimit)
                                     {
                                         amount += 1;
                                     }

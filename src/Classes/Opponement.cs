@@ -69,7 +69,7 @@ namespace FenreLor.GrillSimulator.Classes
         /// </summary>
         public void UpdateAI(GameTime gameTime, int playerLevel)
         {
-            float elapsed = (float)gameTime.ElapsedGameTime.Milliseconds;
+            float elapsed = gameTime.ElapsedGameTime.Milliseconds;
             timeLeft -= elapsed;
             score += elapsed / 1000f * playerLevel;
         }

@@ -91,7 +91,7 @@ namespace FenreLor.GrillSimulator.Components
             int width = Game.GraphicsDevice.PresentationParameters.BackBufferWidth;
             int height = Game.GraphicsDevice.PresentationParameters.BackBufferHeight;
             // Create new projetion matrix 
-            float aspectRatio = (float)width / (float)height;
+            float aspectRatio = width / (float)height;
             // XNA takes this angle as the vertical field of view, so the horizontal span widens
             // with aspectRatio.
             float horizontalViewAngle = MathHelper.PiOver2;// 90 grader

@@ -105,7 +105,7 @@ namespace FenreLor.GrillSimulator.Components
         {
             int swidth = Game.GraphicsDevice.PresentationParameters.BackBufferWidth;
             int sheight = Game.GraphicsDevice.PresentationParameters.BackBufferHeight;
-            float aspect = (float)swidth / (float)sheight;
+            float aspect = swidth / (float)sheight;
             float fieldOfView = MathHelper.PiOver2;
             float nearClipPlane = 1f;
             float farClipPlane = 1000f;
@@ -161,8 +161,8 @@ namespace FenreLor.GrillSimulator.Components
                     // are added once per Update call.
                     if (!item.CurrentlyOnSide)
                     {
-                        item.DoneSide1 += (grilltemp / ((float)(1000 * (item.level * 0.5f))));
-                        item.DoneSide2 += (grilltemp / ((float)(5000 * (item.level * 0.5f))));
+                        item.DoneSide1 += (grilltemp / (1000 * (item.level * 0.5f)));
+                        item.DoneSide2 += (grilltemp / (5000 * (item.level * 0.5f)));
 
                         // Only this penalty is scaled by elapsed time. With min 150, temp 130,
                         // level 2 and 16 ms, it adds 20 * 1 * 16 / 20000 = 0.016.
@@ -171,11 +171,11 @@ namespace FenreLor.GrillSimulator.Components
                             float deviation = 0f;
                             if (grilltemp < item.PreferdTempMin)
                             {
-                                deviation = (float)(item.PreferdTempMin - grilltemp);
+                                deviation = item.PreferdTempMin - grilltemp;
                             }
                             else if (grilltemp > item.PreferdTempMax)
                             {
-                                deviation = (float)(grilltemp - item.PreferdTempMax);
+                                deviation = grilltemp - item.PreferdTempMax;
                             }
                             else { deviation = 0; }
                             item.Side1OutsidePrefTemp += (deviation * (item.level * 0.5f)) * time / 20000f; 
@@ -183,27 +183,27 @@ namespace FenreLor.GrillSimulator.Components
 
                         // Charge builds on the side being heated, and inner temperature is worked
                         // out from it below.
-                        item.ChargeSide1 += grilltemp / ((float)(10000 * item.level));
+                        item.ChargeSide1 += grilltemp / (10000 * item.level);
                     }
                     else
                     {
-                        item.DoneSide2 += (grilltemp / ((float)(1000 * (item.level * 0.5f))));
-                        item.DoneSide1 += (grilltemp / ((float)(5000 * (item.level * 0.5f))));
+                        item.DoneSide2 += (grilltemp / (1000 * (item.level * 0.5f)));
+                        item.DoneSide1 += (grilltemp / (5000 * (item.level * 0.5f)));
                         if (grilltemp < item.PreferdTempMin || grilltemp > item.PreferdTempMax) 
                         {
                             float deviation = 0f;
                             if (grilltemp < item.PreferdTempMin)
                             {
-                                deviation = (float)(item.PreferdTempMin - grilltemp);
+                                deviation = item.PreferdTempMin - grilltemp;
                             }
                             else if (grilltemp > item.PreferdTempMax)
                             {
-                                deviation = (float)(grilltemp - item.PreferdTempMax);
+                                deviation = grilltemp - item.PreferdTempMax;
                             }
                             else { deviation = 0; }
                             item.Side2OutsidePrefTemp += (deviation * (item.level * 0.5f)) * time / 20000f; 
                         }
-                        item.ChargeSide2 += grilltemp / ((float)(10000 * item.level));
+                        item.ChargeSide2 += grilltemp / (10000 * item.level);
                     }
 
                     // InnerTemperature is rebuilt from both charges on every call rather than
@@ -231,11 +231,11 @@ namespace FenreLor.GrillSimulator.Components
                     if (!item.CurrentlyOnSide)
                     {
                         item.ChargeSide1 -= 0;
-                        item.ChargeSide2 -= grilltemp / (float)(10000f * (item.Level * 0.1f));
+                        item.ChargeSide2 -= grilltemp / (10000f * (item.Level * 0.1f));
                     }
                     else
                     {
-                        item.ChargeSide1 -= grilltemp / (float)(10000f * (item.Level * 0.1f));
+                        item.ChargeSide1 -= grilltemp / (10000f * (item.Level * 0.1f));
                         item.ChargeSide2 -= 0;
                     }
                     // Charges and inner temperature are clamped so they never go negative after
@@ -453,7 +453,7 @@ namespace FenreLor.GrillSimulator.Components
                                 // The match score uses quality before it is clamped at zero, so a
                                 // bad item can lower the score. It is quality times level, never
                                 // below -50 per item.
-                                float score = (float)f.Quality * (float)f.level;
+                                float score = f.Quality * f.level;
                                 if (score <= -50)
                                 {
                                     score = -50;
@@ -663,7 +663,7 @@ namespace FenreLor.GrillSimulator.Components
                 float actionOffsetY = 0f;
                 foreach (String s in pGameSystem.Player.LatestActions)
                 {
-                    m_Font.WriteText2((int)(0.65f * (float)swidth), (int)((0.18f + actionOffsetY) * (float)sheight), (string)s);
+                    m_Font.WriteText2((int)(0.65f * swidth), (int)((0.18f + actionOffsetY) * sheight), s);
                     actionOffsetY += 0.04f;
                 }
                 m_Font.WriteAll(0.8f);
@@ -732,7 +732,7 @@ namespace FenreLor.GrillSimulator.Components
                                         }
                                         spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                                         spriteBatch.Draw(model.TexIcon,
-                                            new Rectangle((int)(x * (float)swidth), (int)(y * (float)sheight), (int)(0.07f * (float)swidth), (int)(0.07f * (float)sheight)), c);
+                                            new Rectangle((int)(x * swidth), (int)(y * sheight), (int)(0.07f * swidth), (int)(0.07f * sheight)), c);
                                         spriteBatch.End();
                                         x += 0.08f;
                                         visibleSlot++;
@@ -747,8 +747,8 @@ namespace FenreLor.GrillSimulator.Components
                 }
                 
                 
-                m_Font.WriteText2((int)(0.82f * (float)swidth), (int)(0.8f * (float)sheight), "Back");
-                m_Font.WriteText2((int)(0.74f * (float)swidth), (int)(0.88f * (float)sheight), "Add");
+                m_Font.WriteText2((int)(0.82f * swidth), (int)(0.8f * sheight), "Back");
+                m_Font.WriteText2((int)(0.74f * swidth), (int)(0.88f * sheight), "Add");
                 m_Font.WriteAll(0.8f);
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 spriteBatch.Draw(texGrillUIWindowLeft, new Rectangle(0, 0, swidth, sheight), Color.White);
@@ -780,23 +780,23 @@ namespace FenreLor.GrillSimulator.Components
                         float size = (Convert.ToInt32(f.DoneSide1) / 100f) * 0.148f;
                         float trueSize = size;
                         if (trueSize > 0.15) { trueSize = 0.15f; }
-                        m_Font.WriteText2((int)((0.24f) * (float)swidth), (int)((YRow + 0.003f) * (float)sheight), Convert.ToInt32(f.DoneSide1).ToString());
+                        m_Font.WriteText2((int)((0.24f) * swidth), (int)((YRow + 0.003f) * sheight), Convert.ToInt32(f.DoneSide1).ToString());
                         spriteBatch.Draw(texBlank,
-                            new Rectangle((int)((DoneOffsetX + 0.12f) * (float)swidth), (int)(YRow * (float)sheight), (int)(trueSize * (float)swidth), (int)(0.02f * (float)sheight)), GetColor(size / 0.148f));
+                            new Rectangle((int)((DoneOffsetX + 0.12f) * swidth), (int)(YRow * sheight), (int)(trueSize * swidth), (int)(0.02f * sheight)), GetColor(size / 0.148f));
                         YRow += 0.036f;
                         size = (Convert.ToInt32(f.DoneSide2) / 100f) * 0.148f;
                         trueSize = size;
                         if (trueSize > 0.15) { trueSize = 0.15f; }
-                        m_Font.WriteText2((int)((0.24f) * (float)swidth), (int)((YRow + 0.003f) * (float)sheight), Convert.ToInt32(f.DoneSide2).ToString());
+                        m_Font.WriteText2((int)((0.24f) * swidth), (int)((YRow + 0.003f) * sheight), Convert.ToInt32(f.DoneSide2).ToString());
                         spriteBatch.Draw(texBlank,
-                            new Rectangle((int)((DoneOffsetX + 0.12f) * (float)swidth), (int)(YRow * (float)sheight), (int)(trueSize * (float)swidth), (int)(0.02f * (float)sheight)), GetColor(size / 0.148f));
+                            new Rectangle((int)((DoneOffsetX + 0.12f) * swidth), (int)(YRow * sheight), (int)(trueSize * swidth), (int)(0.02f * sheight)), GetColor(size / 0.148f));
                         YRow += 0.037f;
                         size = (Convert.ToInt32(f.DoneInside) / 100f) * 0.148f;
                         trueSize = size;
                         if (trueSize > 0.15) { trueSize = 0.15f; }
-                        m_Font.WriteText2((int)((0.24f) * (float)swidth), (int)((YRow + 0.005f) * (float)sheight), Convert.ToInt32(f.DoneInside).ToString());
+                        m_Font.WriteText2((int)((0.24f) * swidth), (int)((YRow + 0.005f) * sheight), Convert.ToInt32(f.DoneInside).ToString());
                         spriteBatch.Draw(texBlank,
-                            new Rectangle((int)((DoneOffsetX + 0.12f) * (float)swidth), (int)(YRow * (float)sheight), (int)(trueSize * (float)swidth), (int)(0.02f * (float)sheight)), GetColor(size / 0.148f));
+                            new Rectangle((int)((DoneOffsetX + 0.12f) * swidth), (int)(YRow * sheight), (int)(trueSize * swidth), (int)(0.02f * sheight)), GetColor(size / 0.148f));
                         YRow += 0.036f;
                         spriteBatch.End();
                         spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
@@ -804,14 +804,14 @@ namespace FenreLor.GrillSimulator.Components
                         spriteBatch.End();
 
                         m_Font.WriteAll(0.5f);
-                        m_Font.WriteText2((int)(0.15f * (float)swidth), (int)(0.18f * (float)sheight), f.FriendlyName);
+                        m_Font.WriteText2((int)(0.15f * swidth), (int)(0.18f * sheight), f.FriendlyName);
                         m_Font.WriteAll(0.8f);
                     }
-                    m_Font.WriteText2((int)(0.74f * (float)swidth), (int)(0.72f * (float)sheight), "Remove");
-                    m_Font.WriteText2((int)(0.74f * (float)swidth), (int)(0.88f * (float)sheight), "Flipp");
+                    m_Font.WriteText2((int)(0.74f * swidth), (int)(0.72f * sheight), "Remove");
+                    m_Font.WriteText2((int)(0.74f * swidth), (int)(0.88f * sheight), "Flipp");
 
                 }
-                m_Font.WriteText2((int)(0.82f * (float)swidth), (int)(0.8f * (float)sheight), "Back");
+                m_Font.WriteText2((int)(0.82f * swidth), (int)(0.8f * sheight), "Back");
                 m_Font.WriteAll(0.8f);
             }
             if (mode == 3)
@@ -822,7 +822,7 @@ namespace FenreLor.GrillSimulator.Components
                 {
                     spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                     spriteBatch.Draw(texWaterIcon,
-                        new Rectangle((int)(x * (float)swidth), (int)(y * (float)sheight), (int)(0.07f * (float)swidth), (int)(0.07f * (float)sheight)), Color.White);
+                        new Rectangle((int)(x * swidth), (int)(y * sheight), (int)(0.07f * swidth), (int)(0.07f * sheight)), Color.White);
                     spriteBatch.End();
                     x += 0.08f;
 
@@ -830,27 +830,27 @@ namespace FenreLor.GrillSimulator.Components
 
                 if (pGameSystem.Player.Equiptment.Waterspray != -1)
                 {
-                    m_Font.WriteText2((int)(0.74f * (float)swidth), (int)(0.88f * (float)sheight), "Water");
+                    m_Font.WriteText2((int)(0.74f * swidth), (int)(0.88f * sheight), "Water");
                 }
-                m_Font.WriteText2((int)(0.82f * (float)swidth), (int)(0.8f * (float)sheight), "Back");
+                m_Font.WriteText2((int)(0.82f * swidth), (int)(0.8f * sheight), "Back");
                 m_Font.WriteAll(0.8f);
             }
             if (mode == 0)
             {
-                m_Font.WriteText2((int)(0.74f * (float)swidth), (int)(0.72f * (float)sheight), "Add");
-                m_Font.WriteText2((int)(0.82f * (float)swidth), (int)(0.8f * (float)sheight), "Grill");
-                m_Font.WriteText2((int)(0.74f * (float)swidth), (int)(0.88f * (float)sheight), "Tools");
+                m_Font.WriteText2((int)(0.74f * swidth), (int)(0.72f * sheight), "Add");
+                m_Font.WriteText2((int)(0.82f * swidth), (int)(0.8f * sheight), "Grill");
+                m_Font.WriteText2((int)(0.74f * swidth), (int)(0.88f * sheight), "Tools");
                 if (pGameSystem.Today.PlayMatchDay == false)
                 {
-                    m_Font.WriteText2((int)(0.6f * (float)swidth), (int)(0.8f * (float)sheight), "End day");
+                    m_Font.WriteText2((int)(0.6f * swidth), (int)(0.8f * sheight), "End day");
                 }
                 else
                 {
-                    m_Font.WriteText2((int)(0.6f * (float)swidth), (int)(0.8f * (float)sheight), "Withdraw");
+                    m_Font.WriteText2((int)(0.6f * swidth), (int)(0.8f * sheight), "Withdraw");
                 }
                 m_Font.WriteAll(0.8f);
             }
-            m_Font.WriteText2((int)(0.73f * (float)swidth), (int)(0.12f * (float)sheight), "Grill Mode");
+            m_Font.WriteText2((int)(0.73f * swidth), (int)(0.12f * sheight), "Grill Mode");
             m_Font.WriteAll(0.8f);
             if (pGameSystem.Today.PlayMatchDay == true)
             {
@@ -858,15 +858,15 @@ namespace FenreLor.GrillSimulator.Components
                 Match match = pGameSystem.GameLeague.Matches[matchId];
                 string score = pGameSystem.Player.ScoreInMatch + " " + match.Home.TeamName + " vs. " + match.Away.TeamName + " " + pGameSystem.Today.PlayerOpponement.Score;
                 string timeLeft = (pGameSystem.Today.PlayerOpponement.TimeLeft/1000f).ToString();
-                m_Font.WriteText2((int)(0.4f * (float)swidth), (int)(0.17f * (float)sheight), score);
+                m_Font.WriteText2((int)(0.4f * swidth), (int)(0.17f * sheight), score);
                 // The time left turns red once 60 seconds or less remain.
                 if (pGameSystem.Today.PlayerOpponement.TimeLeft > 60000)
                 {
-                    m_Font.WriteText2((int)(0.4f * (float)swidth), (int)(0.21f * (float)sheight), "Time left: " + timeLeft + "seconds!");
+                    m_Font.WriteText2((int)(0.4f * swidth), (int)(0.21f * sheight), "Time left: " + timeLeft + "seconds!");
                 }
                 else
                 {
-                    m_Font.WriteText2((int)(0.4f * (float)swidth), (int)(0.21f * (float)sheight), "Time left: " + timeLeft + "seconds!", Color.Red);
+                    m_Font.WriteText2((int)(0.4f * swidth), (int)(0.21f * sheight), "Time left: " + timeLeft + "seconds!", Color.Red);
                 }
 
                 m_Font.WriteAll(0.8f);
@@ -875,16 +875,16 @@ namespace FenreLor.GrillSimulator.Components
             {
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 spriteBatch.Draw(powerGauge,
-                    new Rectangle((int)(0.7f * (float)swidth), (int)(0.2f * (float)sheight), (int)(0.2f * (float)swidth), (int)(0.2f * (float)sheight)), Color.White);
+                    new Rectangle((int)(0.7f * swidth), (int)(0.2f * sheight), (int)(0.2f * swidth), (int)(0.2f * sheight)), Color.White);
                 spriteBatch.End();
 
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 spriteBatch.Draw(gassGauge,
-                    new Rectangle((int)(0.7f * (float)swidth), (int)(0.42f * (float)sheight), (int)(0.2f * (float)swidth), (int)(0.05f * (float)sheight)), Color.White);
+                    new Rectangle((int)(0.7f * swidth), (int)(0.42f * sheight), (int)(0.2f * swidth), (int)(0.05f * sheight)), Color.White);
                 spriteBatch.End();
 
                 Matrix rotation = Matrix.CreateRotationZ(0f);
-                Vector2 rotationV = new Vector2((0.015f * (float)swidth) / 2f, (0.8f * (float)sheight) / 2f);
+                Vector2 rotationV = new Vector2((0.015f * swidth) / 2f, (0.8f * sheight) / 2f);
                 float rotateDegrees = 0f;
                 float maxTemp = 0;
                 Tool grill = pGameSystem.Player.EquiptedGrillData();
@@ -898,14 +898,14 @@ namespace FenreLor.GrillSimulator.Components
 
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 spriteBatch.Draw(powerGaugeNeedle,
-                    new Rectangle((int)(0.8f * (float)swidth), (int)(0.37f * (float)sheight), (int)(0.015f * (float)swidth), (int)(0.25f * (float)sheight)), null, Color.White, rotateDegrees, rotationV, SpriteEffects.None, 0);
+                    new Rectangle((int)(0.8f * swidth), (int)(0.37f * sheight), (int)(0.015f * swidth), (int)(0.25f * sheight)), null, Color.White, rotateDegrees, rotationV, SpriteEffects.None, 0);
                 spriteBatch.End();
                 // 50 units of gas move the needle across the whole 0.2 width of the gauge. Larger
                 // amounts move it further right.
                 float gassPos = (pGameSystem.Player.PlayerInventory.CurrentResources.Gass / 50f) * 0.2f;
                 spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.FrontToBack, SaveStateMode.SaveState);
                 spriteBatch.Draw(gassGaugeNeedle,
-                    new Rectangle((int)((0.7f+gassPos) * (float)swidth), (int)(0.42f * (float)sheight), (int)(0.005f * (float)swidth), (int)(0.05f * (float)sheight)), Color.White);
+                    new Rectangle((int)((0.7f+gassPos) * swidth), (int)(0.42f * sheight), (int)(0.005f * swidth), (int)(0.05f * sheight)), Color.White);
                 spriteBatch.End();
             }
             if (mode == 1)
@@ -926,14 +926,14 @@ namespace FenreLor.GrillSimulator.Components
                     }
                     if (f != null)
                     {
-                        m_Font.WriteText2((int)(0.1f * (float)swidth), (int)(0.15f * (float)sheight), f.FriendlyName);
+                        m_Font.WriteText2((int)(0.1f * swidth), (int)(0.15f * sheight), f.FriendlyName);
                         m_Font.WriteAll(0.7f);
                         float offsetY = 0f;
-                        m_Font.WriteText2((int)(0.1f * (float)swidth), (int)((0.22f + offsetY) * (float)sheight), "Level: " + f.Level);
+                        m_Font.WriteText2((int)(0.1f * swidth), (int)((0.22f + offsetY) * sheight), "Level: " + f.Level);
                         offsetY += 0.03f;
-                        m_Font.WriteText2((int)(0.1f * (float)swidth), (int)((0.22f + offsetY) * (float)sheight), "Prefered temp: " + f.PreferdTempMin + " - " + f.PreferdTempMax);
+                        m_Font.WriteText2((int)(0.1f * swidth), (int)((0.22f + offsetY) * sheight), "Prefered temp: " + f.PreferdTempMin + " - " + f.PreferdTempMax);
                         offsetY += 0.03f;
-                        m_Font.WriteText2((int)(0.1f * (float)swidth), (int)((0.22f + offsetY) * (float)sheight), "Done limit: " + f.MinDoneLimit + " %");
+                        m_Font.WriteText2((int)(0.1f * swidth), (int)((0.22f + offsetY) * sheight), "Done limit: " + f.MinDoneLimit + " %");
                         m_Font.WriteAll(0.5f);
                     }
                 }
@@ -941,7 +941,7 @@ namespace FenreLor.GrillSimulator.Components
             if (showFullCapacityMessage == true)
             {
                 // Shown while actionTimer, set to 500 ms by a refused add, is still running.
-                m_Font.WriteText2((int)(0.3f * (float)swidth), (int)(0.5f * (float)sheight), "You cannot add any more items", Color.Red);
+                m_Font.WriteText2((int)(0.3f * swidth), (int)(0.5f * sheight), "You cannot add any more items", Color.Red);
                 m_Font.WriteAll(1f);
             }
             base.Draw(gameTime); 

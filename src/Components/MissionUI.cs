@@ -80,7 +80,7 @@ namespace FenreLor.GrillSimulator.Components
                                                              aspectRatio,
                                                              nearClipPlane,
                                                              farClipPlane);
-            ((GameComponent)m_Font).Initialize();
+            m_Font.Initialize();
 
             base.Initialize();
         }

@@ -350,19 +350,19 @@ namespace FenreLor.GrillSimulator.Scenes
                 smokePlumeParticles.AddParticle(new Vector3(0, 10, 210), Vector3.Zero);
             }
 
-            newSelectionTimer -= (float)gameTime.ElapsedGameTime.Milliseconds;
+            newSelectionTimer -= gameTime.ElapsedGameTime.Milliseconds;
 
             if (newSelectionTimer < 0)
                 newSelectionTimer = 0;
 
-            newCustomerTimer -= (float)gameTime.ElapsedGameTime.Milliseconds * fastForward;
+            newCustomerTimer -= gameTime.ElapsedGameTime.Milliseconds * fastForward;
 
             if (newCustomerTimer < 0)
                 newCustomerTimer = 0;
 
             // The queue countdown runs faster with fast-forward and is further scaled by
             // Player.QueTime.
-            queTime -= (float)gameTime.ElapsedGameTime.Milliseconds * fastForward * pGameSystem.Player.QueTime;
+            queTime -= gameTime.ElapsedGameTime.Milliseconds * fastForward * pGameSystem.Player.QueTime;
 
             if (newCustomerTimer < 0)
                 newCustomerTimer = 0;
@@ -425,11 +425,11 @@ namespace FenreLor.GrillSimulator.Scenes
             // Stick input is divided by the frame time in ms. At 16 ms a full left-stick
             // deflection turns the orbit by 1/16 rad per frame, and faster frames turn it more per
             // frame.
-            rotScenery += (float)gamePadState.ThumbSticks.Left.X / (float)(gameTime.ElapsedGameTime.Milliseconds);
-            zoomScenery += (float)gamePadState.ThumbSticks.Left.Y / (float)(gameTime.ElapsedGameTime.Milliseconds) * 5;
+            rotScenery += gamePadState.ThumbSticks.Left.X / gameTime.ElapsedGameTime.Milliseconds;
+            zoomScenery += gamePadState.ThumbSticks.Left.Y / gameTime.ElapsedGameTime.Milliseconds * 5;
 
-            movTargetCamZ -= (float)gamePadState.ThumbSticks.Right.Y / (float)(gameTime.ElapsedGameTime.Milliseconds);
-            movTargetCamX += (float)gamePadState.ThumbSticks.Right.X / (float)(gameTime.ElapsedGameTime.Milliseconds);
+            movTargetCamZ -= gamePadState.ThumbSticks.Right.Y / gameTime.ElapsedGameTime.Milliseconds;
+            movTargetCamX += gamePadState.ThumbSticks.Right.X / gameTime.ElapsedGameTime.Milliseconds;
 
             // Keeps the camera at least 2 units from the target and stops the orbit collapsing
             // onto it.

@@ -224,7 +224,7 @@ namespace FenreLor.GrillSimulator.Scenes
                 int height = Game.GraphicsDevice.Viewport.Height;
                 // For example, 1280x720 gives 1.78. PiOver2 is a 90-degree vertical field of view.
                 // Geometry nearer than 1 unit or farther than 1000 units is clipped.
-                float fAspectRatio = ((float)width / (float)height);
+                float fAspectRatio = (width / (float)height);
                 float fFieldOfView = MathHelper.PiOver2;
                 float fNear = 1.0f;
                 float fFar = 1000.0f;
