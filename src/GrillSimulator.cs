@@ -28,7 +28,6 @@ namespace FenreLor.GrillSimulator
         /// two request flags below say which one it belongs to.
         /// </summary>
         IAsyncResult result;
-        object stateobj;
 
         /// <summary>
         /// True while a selector opened for saving is still pending. It stops a second selector

@@ -51,15 +51,13 @@ namespace FenreLor.GrillSimulator.Classes
             // 75 stores 15 and adds 1 to the minutes.
             set  
             {
-                int temp = value;
-
-                if (temp < 60)
+                if (value < 60)
                 {
-                    timeOfDaySek = temp;
+                    timeOfDaySek = value;
                 }
-                else if (temp >= 60)
+                else if (value >= 60)
                 {
-                    timeOfDaySek = temp - 60;
+                    timeOfDaySek = value - 60;
                     TimeOfDayMin += 1;
                 }
             }

@@ -87,8 +87,6 @@ namespace FenreLor.GrillSimulator.Classes
         }
         public float GenerateTemperatureCoal(float time)
         {
-            float temp = 0;
-
             // AddCoal is capped at 99 in the shared setup so Px stays above zero: 99 gives (200 -
             // 198) / 1800 ≈ 0.0011.
             if (setup.AddCoal >= 100)
@@ -97,17 +95,13 @@ namespace FenreLor.GrillSimulator.Classes
                     
             }
             float t = time/6;
-            float Px=0f;
-            Px=((200 - setup.AddCoal * 2) / 1800f);
+            float Px=((200 - setup.AddCoal * 2) / 1800f);
             float Py = (setup.AddFlamable / 18.0f) ;
            
             // This is (1 + Py - Px·t) cubed. It is positive while Px·t < 1 + Py, zero at t = (1 +
             // Py) / Px, and negative after. With AddCoal 50 and AddFlamable 0, Px ≈ 0.056 and the
             // sign turns at t = 18, which is time 108.
-            temp = (float) Math.Pow(-(Px * t - (1+Py)), 3) + 0; // quick and dirty finding the sweet spot
-
-            
-            return temp;
+            return (float) Math.Pow(-(Px * t - (1+Py)), 3); // quick and dirty finding the sweet spot
         }
 
         public float GenerateTemperatureGass(float time)

@@ -379,7 +379,6 @@ namespace FenreLor.GrillSimulator.Components
                         // Id it ends at the last position, and with an empty FoodItems it stays at
                         // -1. With FoodItems Ids 5, 8, 9 and WantToBuy[0] = 8, index0 is 1.
                         int index0 = -1;
-                        int wantToBuy = 0;
                         // Match resultat
                         foreach (Food item in pGameSystem.GameItems.FoodItems)
                         {

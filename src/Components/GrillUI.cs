@@ -216,12 +216,10 @@ namespace FenreLor.GrillSimulator.Components
                     item.DoneInside += item.InnerTemperature * insideCookRate;
                    
                     
-                    Vector3 ambientColor = pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].AmbientLightColor;
-                    Vector3 diffuseColor = pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].DiffuseLightColor;
                     // Darkens the model as the inside cooks. At DoneInside 100, ambient is 0.5 -
                     // 0.4 = 0.1 and diffuse is 0.6. Past 125 the ambient value goes below zero.
-                    ambientColor = new Vector3(0.5f - ((item.DoneInside / 100f) / 2.5f));
-                    diffuseColor = new Vector3(1.0f - ((item.DoneInside / 100f) / 2.5f));
+                    Vector3 ambientColor = new Vector3(0.5f - ((item.DoneInside / 100f) / 2.5f));
+                    Vector3 diffuseColor = new Vector3(1.0f - ((item.DoneInside / 100f) / 2.5f));
                     pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].AmbientLightColor = ambientColor;
                     pGameSystem.Today.GrillHandler.ModelItemsOnGrill[modelId].DiffuseLightColor = diffuseColor;
 
@@ -339,7 +337,6 @@ namespace FenreLor.GrillSimulator.Components
                         // does nothing until Draw picks an item again.
                         if (selectedItemIndex != -1)
                         {
-                            int grilled = pGameSystem.Today.GrillHandler.ItemsOnGrill.Count;
                             int capacity = 0;
                             foreach (Object o in pGameSystem.Player.PlayerInventory.Items)
                             {
@@ -383,8 +380,7 @@ namespace FenreLor.GrillSimulator.Components
                                     }
                                 }
                                 pGameSystem.Today.GrillHandler.addItemToGrill(selectedItemIndex, addItem);
-                                Object oli = pGameSystem.Player.PlayerInventory.Items[selectedItemIndex];
-                                Food f = oli as Classes.Food;
+                                Food f = o as Classes.Food;
                                 if (f != null)
                                 {
                                     // Grilled = true hides the item from the add menu in Draw.
@@ -615,8 +611,7 @@ namespace FenreLor.GrillSimulator.Components
                 if (gps.DPad.Up == ButtonState.Pressed && newSelectionTimer <= 0)
                 {
                     pGameSystem.Today.GrillHandler.TargetGassTemperature += 1;
-                    Tool grill = null;
-                    grill = pGameSystem.Player.EquiptedGrillData();
+                    Tool grill = pGameSystem.Player.EquiptedGrillData();
                     if (grill != null)
                     {
                         // The target is limited to the equipped grill's MaxHeat. With no grill
@@ -883,7 +878,6 @@ namespace FenreLor.GrillSimulator.Components
                     new Rectangle((int)(0.7f * swidth), (int)(0.42f * sheight), (int)(0.2f * swidth), (int)(0.05f * sheight)), Color.White);
                 spriteBatch.End();
 
-                Matrix rotation = Matrix.CreateRotationZ(0f);
                 Vector2 rotationV = new Vector2((0.015f * swidth) / 2f, (0.8f * sheight) / 2f);
                 float rotateDegrees = 0f;
                 float maxTemp = 0;

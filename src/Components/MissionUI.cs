@@ -105,9 +105,6 @@ namespace FenreLor.GrillSimulator.Components
             viewMatrix = Matrix.Identity;
             viewMatrix = Matrix.CreateLookAt(new Vector3(vecEye.X, vecEye.Y, vecEye.Z), Vector3.Zero, Vector3.Up);
 
-            // Gamepad state is read but not used further here.
-            GamePadState gamePadState = GamePad.GetState(PlayerIndex.One);
-
             base.Update(gameTime);
         }
 

@@ -66,44 +66,25 @@ namespace FenreLor.GrillSimulator.Components
         {
             spriteBatch = new SpriteBatch(base.GraphicsDevice);
 
-            Texture2D t0, t1, t2, t3, t4, t5, t6, t7, t8 ,t9, t10, t11, t12, t13, t14, t15;
             // Page textures are loaded by index, so list position must match the file name; Mode 3
-            // shows "Textures\\Tutorial\\3".
-            t0 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\0");
-            t1 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\1");
-            t2 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\2");
-            t3 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\3");
-            t4 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\4");
-            t5 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\5");
-            t6 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\6");
-            t7 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\7");
-            t8 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\8");
-            t9 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\9");
-            t10 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\10");
-            t11 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\11");
-            t12 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\12");
-            t13 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\13");
-            t14 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\14");
-            t15 = Game.Content.Load<Texture2D>("Textures\\Tutorial\\15");
-
-            // Insertion order defines the Mode to page mapping used in Draw; keep it identical to
-            // the load order.
-            tutorialDisplays.Add(t0);
-            tutorialDisplays.Add(t1);
-            tutorialDisplays.Add(t2);
-            tutorialDisplays.Add(t3);
-            tutorialDisplays.Add(t4);
-            tutorialDisplays.Add(t5);
-            tutorialDisplays.Add(t6);
-            tutorialDisplays.Add(t7);
-            tutorialDisplays.Add(t8);
-            tutorialDisplays.Add(t9);
-            tutorialDisplays.Add(t10);
-            tutorialDisplays.Add(t11);
-            tutorialDisplays.Add(t12);
-            tutorialDisplays.Add(t13);
-            tutorialDisplays.Add(t14);
-            tutorialDisplays.Add(t15);
+            // shows "Textures\\Tutorial\\3". Insertion order defines the Mode to page mapping used
+            // in Draw.
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\0"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\1"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\2"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\3"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\4"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\5"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\6"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\7"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\8"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\9"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\10"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\11"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\12"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\13"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\14"));
+            tutorialDisplays.Add(Game.Content.Load<Texture2D>("Textures\\Tutorial\\15"));
 
             base.LoadContent();
         }
@@ -119,9 +100,6 @@ namespace FenreLor.GrillSimulator.Components
             // Update view matrix
             viewMatrix = Matrix.Identity;
             viewMatrix = Matrix.CreateLookAt(new Vector3(vecEye.X, vecEye.Y, vecEye.Z), Vector3.Zero, Vector3.Up);
-
-            // Gamepad state is read but not used further here.
-            GamePadState gamePadState = GamePad.GetState(PlayerIndex.One);
 
             base.Update(gameTime);
         }

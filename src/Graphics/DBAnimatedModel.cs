@@ -25,7 +25,6 @@ namespace FenreLor.GrillSimulator.Graphics
         /// </summary>
         bool animWalkPlaying = true;
         bool animIdlePlaying = false;
-        Effect effect;
         string nameShader = "Shaders\\Shader";
         string techniqueShader = "NormalMapping";
         string name = "";
@@ -40,7 +39,6 @@ namespace FenreLor.GrillSimulator.Graphics
         Matrix viewMatrix;
         Matrix renderMatrix;
         Matrix worldMatrix;
-        Matrix[] bones;
         Vector4 vecEye;
         Vector3 ambientLightColor;
         Vector3 diffuseLightColor;
@@ -326,9 +324,6 @@ namespace FenreLor.GrillSimulator.Graphics
 
         public override void Initialize()
         {
-            Viewport viewport = base.Game.GraphicsDevice.Viewport;
-            int width = viewport.Width;
-            int height = base.Game.GraphicsDevice.Viewport.Height;
             worldMatrix = Matrix.Identity;
             // Replaces the device's vertex declaration for everything drawn after it, not only for
             // this model.

@@ -68,7 +68,6 @@ namespace FenreLor.GrillSimulator.Scenes
         private List<Customer> activeCustomers;
         private List<DBAnimatedModel> activeCustomersModels;
         private List<int> activeCustomersQue;
-        private List<int> deleteItemsWhenDayComplete;
 
         private float rotScenery = 0;
         private bool willNotGoNextTime = false;
@@ -760,12 +759,8 @@ namespace FenreLor.GrillSimulator.Scenes
                                                 foreach (int item in check.WantToBuy)
                                                 {
                                                     int checkItem = BuyReadyItemFromPlayerWithId(item);
-                                                    bool boughtAny = false;
 
                                                     if (checkItem >= 0)
-                                                        boughtAny = true;
-
-                                                    if (boughtAny)
                                                     {
                                                         Food food = pGameSystem.Player.PlayerInventory.Items[checkItem] as Food;
                                                         if ((food != null) && (food.TakenOffTheGrill == true) && (!food.Deleted))
@@ -903,10 +898,6 @@ namespace FenreLor.GrillSimulator.Scenes
 
                 grillSpot++;
             }
-
-
-            rotMatrix = Matrix.CreateTranslation(-15, 0, 225);
-            modelMatrix = Matrix.CreateRotationX(0.0f) * Matrix.CreateRotationZ(0) * Matrix.CreateScale(0.2f) * rotMatrix;
 
             base.Update(gameTime);
         }

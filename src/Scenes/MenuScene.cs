@@ -32,7 +32,6 @@ namespace FenreLor.GrillSimulator.Scenes
             private SoundBank soundBank;
             private WaveBank waveBank;
             private IAsyncResult resultInput;
-            private object stateobjInput;
 
             private bool tutorialMode = false;
             private bool showCredits = false;
@@ -249,9 +248,6 @@ namespace FenreLor.GrillSimulator.Scenes
 
             protected override void LoadContent()
             {
-                int width = Game.GraphicsDevice.Viewport.Width;
-                int height = Game.GraphicsDevice.Viewport.Height;
-
                 spriteBatch = new SpriteBatch(GraphicsDevice);
 
                 texBG = Game.Content.Load<Texture2D>(@"Textures\menu");
@@ -424,7 +420,7 @@ namespace FenreLor.GrillSimulator.Scenes
                                             "Player name",
                                             "Enter the name of your player",
                                             "Mira", OnShowKeyboardInputSubmit,
-                                            stateobjInput);
+                                            null);
                                     }
                                 }
                                 break;
@@ -484,7 +480,7 @@ namespace FenreLor.GrillSimulator.Scenes
                                             "Player name",
                                             "Pleas enter the name of your character",
                                             "Mira", OnShowKeyboardInputSubmit,
-                                            stateobjInput);
+                                            null);
                                     }
                                 }
                                 break;
@@ -686,15 +682,13 @@ namespace FenreLor.GrillSimulator.Scenes
 
                 if (showCredits == true)
                 {
-                    int cScreenWidth = Game.GraphicsDevice.PresentationParameters.BackBufferWidth;
-                    int cScreenHeight = Game.GraphicsDevice.PresentationParameters.BackBufferHeight;
                     spriteBatch.Begin(SpriteBlendMode.AlphaBlend,
                             SpriteSortMode.Immediate,
                             SaveStateMode.SaveState);
 
                     // Credits are drawn taller than the screen (130% of its height) and move
                     // vertically by scrollPosY alone.
-                    spriteBatch.Draw(texCredits, new Rectangle((int)(0.4f * cScreenWidth), (int)scrollPosY, (int)(cScreenWidth * 0.6f), (int)(cScreenHeight * 1.3f)), Microsoft.Xna.Framework.Graphics.Color.White);
+                    spriteBatch.Draw(texCredits, new Rectangle((int)(0.4f * screenWidth), (int)scrollPosY, (int)(screenWidth * 0.6f), (int)(screenHeight * 1.3f)), Microsoft.Xna.Framework.Graphics.Color.White);
 
                     spriteBatch.End();
                 }
