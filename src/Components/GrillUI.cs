@@ -544,7 +544,7 @@ namespace FenreLor.GrillSimulator.Components
                                     flippingFood.IsFlipping = false;
                                     flippingFood.TransProgress = 0f;
                                 }
-                                if (flippingFood.RotateProgress > (float)((Math.PI / 2f)))
+                                if (flippingFood.RotateProgress > MathHelper.PiOver2)
                                 {
                                     flippingFood.TransProgress += (gameTime.ElapsedGameTime.Milliseconds / 100f);
                                 }
@@ -567,7 +567,7 @@ namespace FenreLor.GrillSimulator.Components
                                     flippingFood.IsFlipping = false;
                                     flippingFood.TransProgress = 0f;
                                 }
-                                if (flippingFood.RotateProgress < (float)((Math.PI / 2f)))
+                                if (flippingFood.RotateProgress < MathHelper.PiOver2)
                                 {
                                     flippingFood.TransProgress += (gameTime.ElapsedGameTime.Milliseconds / 100f);
                                 }

@@ -273,7 +273,7 @@ namespace FenreLor.GrillSimulator.Scenes
             int viewHeight = Game.GraphicsDevice.Viewport.Height;
             float viewAspectRatio = (float)viewWidth / viewHeight;
             // A 90° vertical field of view, with a clip range of 1 to 1000 units.
-            float fieldOfView = (float)Math.PI / 2;
+            float fieldOfView = MathHelper.PiOver2;
             float nearPlane = 1.0f;
             float farPlane = 1000.0f;
             projMatrix = Matrix.CreatePerspectiveFieldOfView(fieldOfView, viewAspectRatio, nearPlane, farPlane);
@@ -615,7 +615,7 @@ namespace FenreLor.GrillSimulator.Scenes
 
             if (pGameSystem.Player.Equiptment.Car != -1)
             {
-                rotMatrix = Matrix.CreateRotationX(1.59f) * Matrix.CreateRotationY((float)Math.PI/2);
+                rotMatrix = Matrix.CreateRotationX(1.59f) * Matrix.CreateRotationY(MathHelper.PiOver2);
                 translationPos = Matrix.CreateTranslation(-220, 0, 1090);
                 scaleMatrix = Matrix.CreateScale(0.17f);
                 modelMatrix = translationPos * scaleMatrix;
