@@ -332,15 +332,15 @@ namespace FenreLor.GrillSimulator.Components
                             // Foods with no eatable units are left out.
                             if (eatableCount > 0)
                             {
-                                bool find = false;
+                                bool found = false;
                                 foreach (var id in idItems)
                                 {
                                     if (item.id == id)
                                     {
-                                        find = true;
+                                        found = true;
                                     }
                                 }
-                                if (!find)
+                                if (!found)
                                 {
                                     idItems.Add(item.Id);
                                     

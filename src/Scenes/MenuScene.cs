@@ -580,24 +580,24 @@ namespace FenreLor.GrillSimulator.Scenes
                 Matrix mRotX = Matrix.CreateRotationX(1.59f);
                 Matrix mRotY = Matrix.CreateRotationY(rotateCharacter);
                 mTrans = mTrans * mRotX * mRotY;
-                Matrix scale = Matrix.CreateScale(0.3f);
+                Matrix world = Matrix.CreateScale(0.3f);
 
                 // Scaling after the other transforms also shrinks the offset, so the 10-unit shift
                 // becomes 3 units, and the model shrinks to 0.3 size.
-                scale = mTrans * scale;
+                world = mTrans * world;
 
                 // Every part gets the same world matrix, so hair and clothes stay fitted to the
                 // body while rotating.
-                m_Character.Update(vecEye, viewMatrix, scale, gameTime);
-                m_FemaleHair01.Update(vecEye, viewMatrix, scale, gameTime);
+                m_Character.Update(vecEye, viewMatrix, world, gameTime);
+                m_FemaleHair01.Update(vecEye, viewMatrix, world, gameTime);
                 // The hair light colours come from the player, which Draw sets from the selected
                 // indices. The value used here is the one from the previous frame.
                 m_FemaleHair01.AmbientLightColor = pGameSystem.Player.HairAmbientColor;
                 m_FemaleHair01.DiffuseLightColor = pGameSystem.Player.HairDiffuesColor;
-                m_FemaleBikiniBra.Update(vecEye, viewMatrix, scale, gameTime);
-                m_FemaleBikiniString.Update(vecEye, viewMatrix, scale, gameTime);
-                m_FemaleBikiniSash.Update(vecEye, viewMatrix, scale, gameTime);
-                pGameData[0].Update(vecEye, viewMatrix, scale, gameTime);
+                m_FemaleBikiniBra.Update(vecEye, viewMatrix, world, gameTime);
+                m_FemaleBikiniString.Update(vecEye, viewMatrix, world, gameTime);
+                m_FemaleBikiniSash.Update(vecEye, viewMatrix, world, gameTime);
+                pGameData[0].Update(vecEye, viewMatrix, world, gameTime);
 
                 base.Update(gameTime);
             }
