@@ -814,14 +814,14 @@ namespace FenreLor.GrillSimulator.Scenes
                                     if (customer.Queing)
                                     {
                                         model.PlayAnimations(1);
-                                        rotMatrix = Matrix.CreateTranslation(customer.Position.X, 3, customer.Position.Z);
-                                        modelMatrix = Matrix.CreateRotationX(0) * Matrix.CreateRotationY((float)Math.PI) * Matrix.CreateRotationZ(0) * Matrix.CreateScale(0.067f) * rotMatrix;
+                                        translationPos = Matrix.CreateTranslation(customer.Position.X, 3, customer.Position.Z);
+                                        modelMatrix = Matrix.CreateRotationX(0) * Matrix.CreateRotationY((float)Math.PI) * Matrix.CreateRotationZ(0) * Matrix.CreateScale(0.067f) * translationPos;
                                     }
                                     else
                                     {
                                         model.PlayAnimations(0);
-                                        rotMatrix = Matrix.CreateTranslation(customer.Position.X, 3, customer.Position.Z);
-                                        modelMatrix = Matrix.CreateRotationX(0) * Matrix.CreateRotationY(1.59f) * Matrix.CreateRotationZ(0) * Matrix.CreateScale(0.067f) * rotMatrix;
+                                        translationPos = Matrix.CreateTranslation(customer.Position.X, 3, customer.Position.Z);
+                                        modelMatrix = Matrix.CreateRotationX(0) * Matrix.CreateRotationY(1.59f) * Matrix.CreateRotationZ(0) * Matrix.CreateScale(0.067f) * translationPos;
                                     }
                                     model.Update(vecEye, viewMatrix, modelMatrix, gameTime);
 
@@ -870,21 +870,21 @@ namespace FenreLor.GrillSimulator.Scenes
                 switch (grillSpot)
                 {
                     case 0:
-                        rotMatrix = Matrix.CreateTranslation(-0.8f, 10.3f+itemModel.TransY, 209.2f);
+                        translationPos = Matrix.CreateTranslation(-0.8f, 10.3f+itemModel.TransY, 209.2f);
                         break;
                     case 1:
-                        rotMatrix = Matrix.CreateTranslation(0.65f, 10.3f + itemModel.TransY, 209.2f);
+                        translationPos = Matrix.CreateTranslation(0.65f, 10.3f + itemModel.TransY, 209.2f);
                         break;
                     case 2:
-                        rotMatrix = Matrix.CreateTranslation(-0.8f, 10.3f + itemModel.TransY, 210.8f);
+                        translationPos = Matrix.CreateTranslation(-0.8f, 10.3f + itemModel.TransY, 210.8f);
                         break;
                     case 3:
-                        rotMatrix = Matrix.CreateTranslation(0.65f, 10.3f + itemModel.TransY, 210.8f);
+                        translationPos = Matrix.CreateTranslation(0.65f, 10.3f + itemModel.TransY, 210.8f);
                         break;
                 }
 
                 float rotZ = itemModel.RotZ;
-                modelMatrix = Matrix.CreateRotationX(1.59f) * Matrix.CreateRotationZ(0 + rotZ) * Matrix.CreateScale(0.2f) * rotMatrix;
+                modelMatrix = Matrix.CreateRotationX(1.59f) * Matrix.CreateRotationZ(0 + rotZ) * Matrix.CreateScale(0.2f) * translationPos;
 
                 itemModel.Update(vecEye, viewMatrix, modelMatrix, gameTime);
 
@@ -892,7 +892,7 @@ namespace FenreLor.GrillSimulator.Scenes
                 // item mode and tongs are equipped.
                 if (mode == 1 && grillUI.SelectedItemOnGrill == grillSpot && grillUI.Mode == 2 && pGameSystem.Player.Equiptment.Thongs != -1)
                 {
-                    modelMatrix = Matrix.CreateRotationX(-0.5f) * Matrix.CreateRotationY((float)Math.PI) * Matrix.CreateScale(0.2f) * (Matrix.CreateTranslation(0, 1.8f, -3.85f) * rotMatrix);
+                    modelMatrix = Matrix.CreateRotationX(-0.5f) * Matrix.CreateRotationY((float)Math.PI) * Matrix.CreateScale(0.2f) * (Matrix.CreateTranslation(0, 1.8f, -3.85f) * translationPos);
                     pGameData[pGameSystem.Player.Equiptment.Thongs].Update(vecEye, viewMatrix, modelMatrix, gameTime);
                 }
 
